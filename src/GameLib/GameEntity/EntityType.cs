@@ -1,0 +1,19 @@
+using GameLib.GameEntity.FSM;
+using BehaviorDesigner.Runtime;
+using GameLib.View;
+using GameLib.GameEntity.Ability;
+using UnityEngine;
+
+namespace GameLib.GameEntity
+{
+    public enum EntityType
+    {
+        /// <summary>
+        /// NONE comes first, so it is value 0, the default of an unset EntityType.
+        /// </summary>
+        NONE,
+        PLAYER,
+        NPC,
+        MONSTER,
+    }
+}

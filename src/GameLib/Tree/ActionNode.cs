@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace GameLib.Tree
+{
+    public abstract class ActionNode : TreeNode
+    {
+        protected ActionNode() { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameLib.Tree
+{
+	public abstract class ConditionalNode : TreeNode
+	{
+        protected ConditionalNode() { }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using Google.Protobuf.Reflection;
+
+namespace Google.Protobuf
+{
+    public interface IMessage
+    {
+        void MergeFrom(CodedInputStream input);
+        void WriteTo(CodedOutputStream output);
+        int CalculateSize();
+        MessageDescriptor Descriptor { get; }
+    }
+
+    /// <summary>
+    /// The T : IMessage&lt;T&gt; constraint lets MergeFrom and Clone use the concrete message type
+    /// without casts.
+    /// </summary>
+    public interface IMessage<T> : IMessage, IEquatable<T>, IDeepCloneable<T> where T : IMessage<T>
+    {
+        void MergeFrom(T message);
+    }
+}
