@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using WXB;
 
 /// <summary>
 /// Base for every unit on the field. Once startAI has run, each frame it chases the first living

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using WXB;
 
 /// <summary>
 /// Holds both teams' live agents. Own units spawn at x -15 and march to +15, enemies do the

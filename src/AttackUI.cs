@@ -66,21 +66,21 @@ public class AttackUI: UIView
 
     public override void langChangeFun(string eventName, object arg1)
     {
-        headerText.text = GetLang("attackUI_HeaderText");
-        okBtnText.text = GetLang("attackUI_btnText");
-        tipText.text = GetLang("attackUI_tipText");
+        headerText.text = this.GetLang("attackUI_HeaderText");
+        okBtnText.text = this.GetLang("attackUI_btnText");
+        tipText.text = this.GetLang("attackUI_tipText");
         
         if (selectArmy == null)
         {
-            armyPosText.text = GetLang("armyPoint")+":";
+            armyPosText.text = this.GetLang("armyPoint")+":";
         }
         else
         {
-            armyPosText.text = GetLang("armyPoint")+":" + selectArmy.Pos.X + "_" + selectArmy.Pos.Y;
+            armyPosText.text = this.GetLang("armyPoint")+":" + selectArmy.Pos.X + "_" + selectArmy.Pos.Y;
         }
         // destPoint is only set by the chooseAttackPos event; if none has arrived yet it is null
         // here.
-        destPosText.text =GetLang("destPoint")+ ":" + destPoint.X + "_" + destPoint.Y;
+        destPosText.text =this.GetLang("destPoint")+ ":" + destPoint.X + "_" + destPoint.Y;
     }
 
     private Point destPoint;
@@ -91,20 +91,20 @@ public class AttackUI: UIView
     private void updateDestPointFun(string eventName, object data)
     {
         destPoint = data as Point;
-        destPosText.text =GetLang("destPoint")+ ":" + destPoint.X + "_" + destPoint.Y;
+        destPosText.text =this.GetLang("destPoint")+ ":" + destPoint.X + "_" + destPoint.Y;
     }
 
     private void chooseArmyFun(string eventName, object data)
     {
         // Expects an Army payload, as sent by AttackUIItem.
         selectArmy = data as Army;
-        armyPosText.text = GetLang("armyPoint")+":" + selectArmy.Pos.X + "_" + selectArmy.Pos.Y;
+        armyPosText.text = this.GetLang("armyPoint")+":" + selectArmy.Pos.X + "_" + selectArmy.Pos.Y;
     }
     void Start()
     {
         List<Army> l = PlayerControl.getArmys();
         // The list is filled once, on opening; armies that change later are not reflected.
-        armyList.SetData(l);
+        armyList.SetData<Army>(l);
         
         langChangeFun(null,null);
     }

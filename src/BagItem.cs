@@ -35,7 +35,7 @@ public class BagItem : UIListItem, IPointerClickHandler {
 		GameLib.Data.ItemConfig info = pbData.GetItemConfig(itemData.Id);
 		// Equipment that PlayerControl reports as equipped gets the localized "used" suffix in
 		// parentheses after its name.
-		if (info.ItemType == (int)ItemTypeEnum.equipment) {
+		if (info.ItemType == (int)ItemType.ItemEquipment) {
 			if (PlayerControl.checkEquipment(info.ItemDataId)) {
 				nameText.text = string.Format("{0}({1})", pbData.getLanguage(info.NameKey), pbData.getLanguage("used"));
 			} else {

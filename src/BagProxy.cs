@@ -13,7 +13,7 @@ using GameLib.Event;
 public class BagProxy : BaseProxy
 {
 
-    public const string name = "BagProxy";
+    public const string NAME = "BagProxy";
     public RepeatedField<ItemData> bagData;
     public BagProxy()
     {

@@ -9,7 +9,6 @@ using GameLib.Net;
 using Google.Protobuf.Collections;
 using GameLogic.Data;
 using GameLib.Data;
-using GameLogic.Event;
 
 /// <summary>
 /// Inventory screen. It keeps the item list received through "bagUI_getbagData" and updates it
@@ -51,7 +50,7 @@ public class BagUI : UIView {
 			for (int i = 0; i < list.Count; i++) {
 				ItemConfig itemData = pbData.GetItemConfig (ret.ItemId);
 				if (itemData != null) {
-					if (itemData.ItemType != (int)ItemTypeEnum.equipment && list [i].Id == ret.ItemId) {
+					if (itemData.ItemType != (int)ItemType.ItemEquipment && list [i].Id == ret.ItemId) {
 						list [i].Num -= ret.Num;
 					}
 					// At most one entry is removed per result. The loop stops right after

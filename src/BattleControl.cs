@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using GameLogic.Net.Protocol;
 using GameLib.View;
-using GameLib.Res;
 using GameLib;
 using GameLogic.control;
 using GameLib.Net;

@@ -7,7 +7,6 @@ using GameLogic.control;
 using GameLogic.Net.Protocol;
 using GameLib.Data;
 using GameLogic.Data;
-using GameLib.Asset;
 using GameLib.Audio;
 
 /// <summary>

@@ -7,14 +7,13 @@ using GameLogic.Net;
 using GameLogic.Net.Protocol;
 using System;
 using Google.Protobuf.Collections;
-using GameLogic.Util;
 
 /// <summary>
 /// Handles joining, damaging and the end of the shared boss fight.
 /// </summary>
 public class BossBattleProxy : BaseProxy
 {
-    public const string name = "BossBattleProxy";
+    public const string NAME = "BossBattleProxy";
     public BossBattleProxy()
     {
     }

@@ -54,7 +54,7 @@ public class CollectResUI: UIView
     private void timeValueFun(float value)
     {
         time =(int) value;
-        collectTimeText.text = string.Format("{0}:{1}H",GetLang("collectResUI_Text2") ,time);
+        collectTimeText.text = string.Format("{0}:{1}H",this.GetLang("collectResUI_Text2") ,time);
     }
     
     private Point point;
@@ -102,7 +102,7 @@ public class CollectResUI: UIView
     {
         point = data as Point;
         Debug.Log("point:" + point);
-        resPosText.text = string.Format("{0}:{1}_{2}", GetLang("collectResUI_Text1"), point.X, point.Y);
+        resPosText.text = string.Format("{0}:{1}_{2}", this.GetLang("collectResUI_Text1"), point.X, point.Y);
         Army army = PlayerControl.getArmy(point.X, point.Y);
         if (army == null)
         {
@@ -113,17 +113,17 @@ public class CollectResUI: UIView
         {
             timeBar.gameObject.SetActive(true);
             timeLeftText.gameObject.SetActive(false);
-            btnText.text = GetLang("collectResUI_BtnText1");
+            btnText.text = this.GetLang("collectResUI_BtnText1");
         }
         else if (army.Status == (int) ArmyStatus.Collect)
         {
             timeBar.gameObject.SetActive(false);
             timeLeftText.gameObject.SetActive(true);
-            btnText.text = GetLang("collectResUI_BtnText2");
+            btnText.text = this.GetLang("collectResUI_BtnText2");
             // The whole run is in seconds, cut down to full hours: 7200 to 9000 s shows 2H.
             int t = (int) (army.EndMoveTimestamp-army.StartMoveTimestamp);
             t = t / 3600;
-            collectTimeText.text = string.Format("{0}:{1}H",GetLang("collectResUI_Text2") , t);
+            collectTimeText.text = string.Format("{0}:{1}H",this.GetLang("collectResUI_Text2") , t);
             // Time left against server time: 5400 s gives 1/h, 1800 s is under an hour and shows
             // Text6, 0 or less shows Text5.
             int st = (int) (army.EndMoveTimestamp - PlayerControl.serverTime);
@@ -132,17 +132,17 @@ public class CollectResUI: UIView
                 st= st / 3600;
                 if (st > 0)
                 {
-                    timeLeftText.text = GetLang("collectResUI_Text4") +":"+ st + "/h";
+                    timeLeftText.text = this.GetLang("collectResUI_Text4") +":"+ st + "/h";
                 }
                 else
                 {
-                    timeLeftText.text = GetLang("collectResUI_Text4") + ":"+ GetLang("collectResUI_Text6");
+                    timeLeftText.text = this.GetLang("collectResUI_Text4") + ":"+ this.GetLang("collectResUI_Text6");
                 }
                  
             }
             else
             {
-                timeLeftText.text =  GetLang("collectResUI_Text5");
+                timeLeftText.text =  this.GetLang("collectResUI_Text5");
             }
         }
     }
@@ -153,19 +153,19 @@ public class CollectResUI: UIView
     /// </summary>
     public override void langChangeFun(string eventName, object arg1)
     {
-        headerText.text = GetLang("collectResUI_HeaderText1");
-        costDiamondText.text = GetLang("collectResUI_Text3");
-        collectTimeText.text =string.Format("{0}:{1}H",GetLang("collectResUI_Text2") , time);
+        headerText.text = this.GetLang("collectResUI_HeaderText1");
+        costDiamondText.text = this.GetLang("collectResUI_Text3");
+        collectTimeText.text =string.Format("{0}:{1}H",this.GetLang("collectResUI_Text2") , time);
         Debug.Log("point:" + point);
         // Before a point arrives, only the start label and an empty position are shown.
         if (point == null)
         {
-            btnText.text = GetLang("collectResUI_BtnText1");
-            resPosText.text = string.Format("{0}:", GetLang("collectResUI_Text1"));
+            btnText.text = this.GetLang("collectResUI_BtnText1");
+            resPosText.text = string.Format("{0}:", this.GetLang("collectResUI_Text1"));
         }
         else
         {
-            resPosText.text = string.Format("{0}:{1}_{2}", GetLang("collectResUI_Text1"), point.X, point.Y);
+            resPosText.text = string.Format("{0}:{1}_{2}", this.GetLang("collectResUI_Text1"), point.X, point.Y);
             Army army = PlayerControl.getArmy(point.X, point.Y);
             if (army == null)
             {
@@ -176,33 +176,33 @@ public class CollectResUI: UIView
             {
                 timeLeftText.gameObject.SetActive(false);
                 timeBar.gameObject.SetActive(true);
-                btnText.text = GetLang("collectResUI_BtnText1");
+                btnText.text = this.GetLang("collectResUI_BtnText1");
             }
             else if (army.Status == (int) ArmyStatus.Collect)
             {
                 timeBar.gameObject.SetActive(false);
                 timeLeftText.gameObject.SetActive(true);
-                btnText.text = GetLang("collectResUI_BtnText2");
+                btnText.text = this.GetLang("collectResUI_BtnText2");
                 int t = (int) (army.EndMoveTimestamp-army.StartMoveTimestamp);
                 t = t / 3600;
-                collectTimeText.text = string.Format("{0}:{1}H",GetLang("collectResUI_Text2") , t);
+                collectTimeText.text = string.Format("{0}:{1}H",this.GetLang("collectResUI_Text2") , t);
                 int st = (int) (army.EndMoveTimestamp - PlayerControl.serverTime);
                 if (st > 0)
                 {
                     st= st / 3600;
                     if (st > 0)
                     {
-                        timeLeftText.text = GetLang("collectResUI_Text4") +":"+ st + "/h";
+                        timeLeftText.text = this.GetLang("collectResUI_Text4") +":"+ st + "/h";
                     }
                     else
                     {
-                        timeLeftText.text = GetLang("collectResUI_Text4") + ":"+ GetLang("collectResUI_Text6");
+                        timeLeftText.text = this.GetLang("collectResUI_Text4") + ":"+ this.GetLang("collectResUI_Text6");
                     }
                  
                 }
                 else
                 {
-                    timeLeftText.text =  GetLang("collectResUI_Text5");
+                    timeLeftText.text =  this.GetLang("collectResUI_Text5");
                 }
             }
         }

@@ -56,7 +56,7 @@ public class DailyTaskUI: UIView {
 			}
 		}
 
-		taskList.SetData(list);
+		taskList.SetData<DailyTaskConfig>(list);
 	}
 
 }

@@ -44,45 +44,45 @@ public class DiscoveryUI:UIView
     
     public override void langChangeFun(string eventName, object arg1)
     {
-        headerText.text = GetLang("discoveryUI_headerText");
-        showText.text = GetLang("discoveryUI_showText");
+        headerText.text = this.GetLang("discoveryUI_headerText");
+        showText.text = this.GetLang("discoveryUI_showText");
         
         // A level of zero or less means none found; that row keeps its old or default text.
         if (Data.gd.cityMaxLv > 0)
         {
-            cityItem.setPos(GetLang("city"), Data.gd.cityMaxLv, Data.gd.cityMaxLvPosX, Data.gd.cityMaxLvPosY);
+            cityItem.setPos(this.GetLang("city"), Data.gd.cityMaxLv, Data.gd.cityMaxLvPosX, Data.gd.cityMaxLvPosY);
         }
         
         // res1 to res5 map to food, iron ore, wood, crystal and steel, in the same order as the
         // resource panel.
         if (Data.gd.res1MaxLv > 0)
         {
-            foodItem.setPos(GetLang("food"), Data.gd.res1MaxLv, Data.gd.res1PosX, Data.gd.res1PosY);
+            foodItem.setPos(this.GetLang("food"), Data.gd.res1MaxLv, Data.gd.res1PosX, Data.gd.res1PosY);
         }
         
         if (Data.gd.res2MaxLv > 0)
         {
-            ironOreItem.setPos(GetLang("ironOre"), Data.gd.res2MaxLv, Data.gd.res2PosX, Data.gd.res2PosY);
+            ironOreItem.setPos(this.GetLang("ironOre"), Data.gd.res2MaxLv, Data.gd.res2PosX, Data.gd.res2PosY);
         }
         
         if (Data.gd.res3MaxLv > 0)
         {
-            woodItem.setPos(GetLang("wood"), Data.gd.res3MaxLv, Data.gd.res3PosX, Data.gd.res3PosY);
+            woodItem.setPos(this.GetLang("wood"), Data.gd.res3MaxLv, Data.gd.res3PosX, Data.gd.res3PosY);
         }
         
         if (Data.gd.res4MaxLv > 0)
         {
-            crystalItem.setPos(GetLang("crystal"), Data.gd.res4MaxLv, Data.gd.res4PosX, Data.gd.res4PosY);
+            crystalItem.setPos(this.GetLang("crystal"), Data.gd.res4MaxLv, Data.gd.res4PosX, Data.gd.res4PosY);
         }
         
         if (Data.gd.res5MaxLv > 0)
         {
-            steelItem.setPos(GetLang("steel"), Data.gd.res5MaxLv, Data.gd.res5PosX, Data.gd.res5PosY);
+            steelItem.setPos(this.GetLang("steel"), Data.gd.res5MaxLv, Data.gd.res5PosX, Data.gd.res5PosY);
         }
 
         if (Data.gd.monsterMaxLv > 0)
         {
-            monsterItem.setPos(GetLang("monster"), Data.gd.monsterMaxLv, Data.gd.monsterMaxLvPosX, Data.gd.monsterMaxLvPosY);
+            monsterItem.setPos(this.GetLang("monster"), Data.gd.monsterMaxLv, Data.gd.monsterMaxLvPosX, Data.gd.monsterMaxLvPosY);
         }
     }
     

@@ -71,11 +71,12 @@ public class ExchangeSoldierInfoItem:UIListItem {
 		string[] resTypeStrs=resType.Split(new char[]{','});
 		int index=System.Convert.ToInt32(resTypeStrs[0]);
 		ResType type=(ResType)index;
-		// The enum name in lower case doubles as the language key for the resource name.
-		resTypeStrs[0]=type.ToString().ToLower();
+		// The enum name with a lower-case first letter ("ironOre") is the language key for the
+		// resource name.
+		resTypeStrs[0]=char.ToLower(type.ToString()[0])+type.ToString().Substring(1);
 		index=System.Convert.ToInt32(resTypeStrs[1]);
 		type=(ResType)index;
-		resTypeStrs[1]=type.ToString().ToLower();
+		resTypeStrs[1]=char.ToLower(type.ToString()[0])+type.ToString().Substring(1);
         this.resText1.text = string.Format(pbData.getLanguage("needRes"), pbData.getLanguage(resTypeStrs[0]), itemData.resNum[0]);
         this.resText2.text = string.Format(pbData.getLanguage("needRes"), pbData.getLanguage(resTypeStrs[1]), itemData.resNum[1]);
 		// Reattached only after every field is set, so the initial value assignment does not

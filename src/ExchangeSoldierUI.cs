@@ -116,7 +116,7 @@ public class ExchangeSoldierUI:UIView {
 			itemData.maxNum=getSoldierMaxNum(itemData);
             exchangeList.Add(itemData);
         }
-        this.soldierList.SetData(exchangeList);
+        this.soldierList.SetData<ExchangeSoldierItemData>(exchangeList);
     }
 
     private void recalculateMaxNumFun(string eventName, object data)

@@ -27,7 +27,7 @@ public class MailListUI: UIView{
 	/// Shows the proxy's current list whenever the update event fires.
 	/// </summary>
 	private void updateMailListFun(string eventName, object data){
-		mailList.SetData(mp.mailHeadList);
+		mailList.SetData<MailHead>(mp.mailHeadList);
 	}
 	
 	private void closeFun(){

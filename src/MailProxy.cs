@@ -10,7 +10,7 @@ using UnityEngine;
 /// </summary>
 public class MailProxy : GameLogic.Net.BaseProxy
 {
-    public new const string name = "MailProxy";
+    public new const string NAME = "MailProxy";
 
     /// <summary>
     /// Set by sendGetMail; the content reply carries no head, so this is the head shown with the

@@ -1,16 +1,13 @@
 using System.Collections.Generic;
 using GameLib.Data;
-using GameLib.Update;
 using GameLib.Utils;
 using GameLib.View;
 using GameLogic.UI;
 using UnityEngine;
 using UnityEngine.UI;
-using GameLib.Data.Map;
 using GameLogic.Net.Protocol;
 using GameLib.Net;
 using GameLib.Event;
-using GameLib.Time;
 using GameLogic;
 using GameLogic.Data;
 using GameLogic.Net;
@@ -42,7 +39,7 @@ public class MoveArmyUI:UIView
     /// Containers are pooled and reused each time a different army is chosen, so a container's data
     /// and num must be reset whenever it is taken from the pool.
     /// </summary>
-    private ObjectPool<SoldierContainer> scList = new ObjectPool<SoldierContainer>();
+    private ObjectPool<SoldierContainer> scList = new ObjectPool<SoldierContainer>(null, null);
     private List<SoldierContainer> soldiers = new List<SoldierContainer>();
     void Awake()
     {

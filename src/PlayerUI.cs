@@ -1,17 +1,14 @@
 using System;
 using GameLib.Data;
-using GameLib.Update;
 using GameLib.Utils;
 using GameLib.View;
 using GameLogic.UI;
 using UnityEngine;
 using UnityEngine.UI;
-using GameLib.Data.Map;
 using GameLogic.Net.Protocol;
 using GameLib.Net;
 using GameLib.Net.AssetBundleNet;
 using GameLib.Event;
-using GameLib.Time;
 using GameLogic.control;
 using GameLogic;
 using GameLogic.Data;

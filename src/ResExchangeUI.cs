@@ -1,15 +1,12 @@
 using GameLib.Data;
-using GameLib.Update;
 using GameLib.Utils;
 using GameLib.View;
 using GameLogic.UI;
 using UnityEngine;
 using UnityEngine.UI;
-using GameLib.Data.Map;
 using GameLogic.Net.Protocol;
 using GameLib.Net;
 using GameLib.Event;
-using GameLib.Time;
 using GameLogic.control;
 using GameLogic;
 using GameLogic.Net;

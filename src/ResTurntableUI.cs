@@ -3,7 +3,6 @@ using GameLib.Event;
 using GameLib.View;
 using UnityEngine;
 using UnityEngine.UI;
-using Linker;
 using GameLogic.UI;
 using GameLogic.Data;
 using DG.Tweening;

@@ -3,7 +3,6 @@ using GameLib.Event;
 using GameLib.View;
 using UnityEngine;
 using UnityEngine.UI;
-using Linker;
 using GameLogic.UI;
 using GameLogic.Net.Protocol;
 using GameLib.Net.AssetBundleNet;

@@ -3,15 +3,12 @@ using GameLib.Event;
 using GameLib.View;
 using UnityEngine;
 using UnityEngine.UI;
-using Linker;
 using GameLogic.UI;
 using System.Collections.Generic;
 using GameLogic.Data;
 using GameLogic.Net;
 using GameLogic.control;
-using GameLogic.Com.Collection;
 using GameLogic.Net.Protocol;
-using GameLogic.DataModel;
 
 //个人领土信息
 public class SpaceUI : UIView
@@ -59,7 +56,7 @@ public class SpaceUI : UIView
 
         showText.text = string.Format("{0}:{1}",this.GetLang("territory"), ts.Count);
 
-        tileList.SetData(ts);
+        tileList.SetData<MapTile>(ts);
         EventCenter.removeListener("updateSelfTiles", updateTilesFun);
     }
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using GameLogic.Net.Protocol;
 using System.Collections.Generic;
+using Rect = UnityEngine.Rect;
 
 /// <summary>
 /// Test harness that starts a battle with three soldier types per side and offers buttons to send

@@ -1,17 +1,14 @@
 using System;
 using System.Linq;
 using GameLib.Data;
-using GameLib.Update;
 using GameLib.Utils;
 using GameLib.View;
 using GameLogic.UI;
 using UnityEngine;
 using UnityEngine.UI;
-using GameLib.Data.Map;
 using GameLogic.Net.Protocol;
 using GameLib.Net;
 using GameLib.Event;
-using GameLib.Time;
 using GameLogic.control;
 using GameLogic;
 
@@ -72,10 +69,10 @@ public class TileInfoUI:UIView
         // by the number. Renumbering MapTileType or TileBattleType breaks these lookups.
         string typeStr=this.GetLang("mapType_"+(int)tile.TileType);
         typeText.text=string.Format(this.GetLang ("tileInfoUI_typeText"),typeStr);
-        // Shown by default, then hidden only for castles. Other types not listed keep whatever
-        // text they had before.
+        // Shown by default, then hidden only for tiles of no type. Other types not listed keep
+        // whatever text they had before.
         typeInfoText.gameObject.SetActive(true);
-        if(tile.TileType==MapTileType.Castle)
+        if(tile.TileType==MapTileType.None)
         {
             typeInfoText.gameObject.SetActive(false);
         }
@@ -85,10 +82,10 @@ public class TileInfoUI:UIView
         }
         else if(tile.TileType==MapTileType.ResPoint)
         {
-            // The resource id is turned into its ResType name, lowercased, and used as a language
-            // key.
+            // The resource id is turned into its ResType name with a lower-case first letter
+            // ("ironOre"), and used as a language key.
             typeStr = Enum.GetName(typeof(ResType),tile.Res.Id);
-            typeStr=this.GetLang(typeStr.ToLower());
+            typeStr=this.GetLang(char.ToLower(typeStr[0])+typeStr.Substring(1));
             typeInfoText.text=string.Format(this.GetLang ("tileInfoUI_typeInfoTextRes"),typeStr,(" lv"+tile.Res.Lv));
            }
         else if(tile.TileType==MapTileType.Monster)

@@ -1,6 +1,5 @@
 using UnityEngine;
 using GameLib.GameInput.Gesture;
-using GameLib.Input;
 using GameLib.Net.ClientSocket;
 using GameLib.Event;
 using GameLib.Net.ProtobufProtocol;

@@ -223,7 +223,7 @@ namespace GameLib.Audio
             }
         }
 
-        public static void playEffect(string key, System.Action onComplete)
+        public static void playEffect(string key, System.Action onComplete = null)
         {
             if (!_init)
             {

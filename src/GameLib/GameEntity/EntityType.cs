@@ -1,7 +1,5 @@
 using GameLib.GameEntity.FSM;
-using BehaviorDesigner.Runtime;
 using GameLib.View;
-using GameLib.GameEntity.Ability;
 using UnityEngine;
 
 namespace GameLib.GameEntity

@@ -1,15 +1,5 @@
 namespace GameLib.Tree
 {
-    /// <summary>
-    /// 执行状态
-    /// </summary>
-    public enum NodeStatus
-    {
-        inactive,
-        running,
-        finish
-    }
-
     public abstract class TreeNode
     {
         public Tree ower

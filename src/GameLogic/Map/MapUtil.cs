@@ -1,4 +1,3 @@
-using GameLib.Utils.Algorithm;
 using GameLogic.Net.Protocol;
 using UnityEngine;
 

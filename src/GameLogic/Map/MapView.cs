@@ -159,12 +159,12 @@ namespace GameLogic.Map
             selectTile.setPoint(data as Point);
             // During a battle, tile clicks only close the operate panel.
             if(control.GameControl.battleMap != null) {
-                UIManager.closeUI(PrefabDefine.mapTileOperateUI);
+                UIManager.closeUI(GameLogic.UI.UIName.mapTileOperateUI);
                 return;
             }
             if(!attackRange.gameObject.activeSelf)
             {
-                UIManager.openUI(PrefabDefine.mapTileOperateUI);
+                UIManager.openUI(GameLogic.UI.UIName.mapTileOperateUI);
                 EventCenter.dispatchEvent(EventConst.operatePoint, data);
             }
             else
@@ -185,7 +185,7 @@ namespace GameLogic.Map
                 if(aTile.Armys == null)
                 {
                     Debug.Log("自己都没有军队还要攻击别人啊");
-                    UIManager.openUI(PrefabDefine.tipUI);
+                    UIManager.openUI(GameLogic.UI.UIName.tipUI);
                     EventCenter.dispatchEvent(EventConst.tipUI_showText, ErrorCode.NoArmy.ToString());
                     return;
                 }
@@ -203,7 +203,7 @@ namespace GameLogic.Map
                 Debug.Log("limitDis:"+limitD);
                 if(d > limitD)
                 {
-                    UIManager.openUI(PrefabDefine.tipUI);
+                    UIManager.openUI(GameLogic.UI.UIName.tipUI);
                     EventCenter.dispatchEvent(EventConst.tipUI_showText, ErrorCode.FightDistanceToLong.ToString());
                     return;
                 }

@@ -9,7 +9,7 @@ namespace GameLogic.Net
     /// </summary>
     public class BattleProxy : BaseProxy
     {
-        public const string name = "BattleProxy";
+        public const string NAME = "BattleProxy";
         public BattleProxy()
         {
         }

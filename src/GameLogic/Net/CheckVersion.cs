@@ -32,7 +32,7 @@ namespace GameLogic.Net
                 Debug.Log(www.isDone);
                 Debug.Log(www.error);
                 Debug.Log("加载version返回错误" + www.error);
-                UIManager.openUI(PrefabDefine.tipUI);
+                UIManager.openUI(GameLogic.UI.UIName.tipUI);
                 EventCenter.dispatchEvent(EventConst.tipUI_showText, "connectFail");
                 yield break;
             }
@@ -45,7 +45,7 @@ namespace GameLogic.Net
             // value, including a different format, shows the update prompt and stops.
             if(s != Application.version)
             {
-                UIManager.openUI(PrefabDefine.tipUI);
+                UIManager.openUI(GameLogic.UI.UIName.tipUI);
                 EventCenter.dispatchEvent(EventConst.tipUI_showText, "downloadNewVersion");
             }
             else

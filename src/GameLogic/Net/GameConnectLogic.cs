@@ -42,7 +42,7 @@ namespace GameLogic.Net
             // GameProtocol.decode provides.
             Protocol.ErrorCode errorCode = (Protocol.ErrorCode)data;
             Debug.Log(errorCode);
-            GameLib.View.UIManager.openUI(GameLib.View.PrefabDefine.tipUI);
+            GameLib.View.UIManager.openUI(GameLogic.UI.UIName.tipUI);
             EventCenter.dispatchEvent(EventConst.tipUI_showText, errorCode.ToString());
         }
 
@@ -50,9 +50,9 @@ namespace GameLogic.Net
         {
             if(key == EventConst.GameSocketConnectFail)
             {
-                GameLib.View.UIManager.openUI(GameLib.View.PrefabDefine.promptUI);
+                GameLib.View.UIManager.openUI(GameLogic.UI.UIName.promptUI);
                 EventCenter.dispatchEvent(EventConst.tipUI_showText, "connectFail");
-                GameObject go = GameLib.View.UIManager.getUI(GameLib.View.PrefabDefine.promptUI);
+                GameObject go = GameLib.View.UIManager.getUI(GameLogic.UI.UIName.promptUI);
                 if(go != null)
                 {
                     PromptUI pu = go.GetComponent<PromptUI>();
@@ -75,10 +75,10 @@ namespace GameLogic.Net
             }
             else if(key == EventConst.GameSocketDisconnectSuccess)
             {
-                GameLib.View.UIManager.openUI(GameLib.View.PrefabDefine.promptUI);
+                GameLib.View.UIManager.openUI(GameLogic.UI.UIName.promptUI);
                 EventCenter.dispatchEvent(EventConst.tipUI_showText, "connectFail");
                 
-                GameObject go = GameLib.View.UIManager.getUI(GameLib.View.PrefabDefine.promptUI);
+                GameObject go = GameLib.View.UIManager.getUI(GameLogic.UI.UIName.promptUI);
                 if(go != null)
                 {
                     PromptUI pu = go.GetComponent<PromptUI>();

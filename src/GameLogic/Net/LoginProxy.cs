@@ -2,7 +2,6 @@ using GameLib.Event;
 using GameLib.View;
 using GameLogic.control;
 using GameLogic.Net.Protocol;
-using GameLogic.Util;
 using System;
 using GameLib.Data;
 using GameLogic.Data;
@@ -18,7 +17,7 @@ namespace GameLogic.Net
         /// Handles login and a group of player-state replies: morale, resources, weekly, VIP and
         /// daily rewards, renaming, broadcasts, exchange and the wheel.
         /// </summary>
-        public const string name = "LoginProxy";
+        public const string NAME = "LoginProxy";
         /// <summary>
         /// Food cost of the last morale request, kept until its reply arrives; a second request
         /// before then overwrites it.

@@ -1,4 +1,3 @@
-using DG.Tweening.Core.Easing;
 using GameLib.Event;
 using GameLogic.Net.Protocol;
 using GameLogic.Map;
@@ -7,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using GameLib.Audio;
+using Rect = GameLogic.Net.Protocol.Rect;
 
 namespace GameLogic.Net
 {
@@ -16,7 +16,7 @@ namespace GameLogic.Net
     /// </summary>
     public class MapProxy : BaseProxy
     {
-        public new const string name = "MapProxy";
+        public new const string NAME = "MapProxy";
 
         private Point moveArmySrcPoint;
         private Point moveArmyDestPoint;

@@ -1,4 +1,3 @@
-using DG.Tweening.Core.Easing;
 using GameLib.Event;
 using GameLogic.Net.Protocol;
 using GameLogic.Map;
@@ -10,7 +9,7 @@ namespace GameLogic.Net
     public class ShopProxy : BaseProxy
     {
 
-        public new const string name = "ShopProxy";
+        public new const string NAME = "ShopProxy";
 
         public ShopProxy() { }
 

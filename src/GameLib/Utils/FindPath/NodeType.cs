@@ -7,5 +7,6 @@ namespace GameLib.Utils.FindPath
     {
         None = 0,	// 不可穿越
         Walk,		// 可穿越
+        WALL = None,	// the impassable value under the name AStar reads
     }
 }

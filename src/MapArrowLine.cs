@@ -1,9 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// A single quad drawn along a route, which destroys its own GameObject once lifeTime has passed.
+/// A single quad drawn along a route, which destroys its own GameObject once lifeTime has passed,
+/// or when the march of its army is sped up to the end.
 /// </summary>
-public class MapLine : MonoBehaviour {
+public class MapArrowLine : MonoBehaviour {
     private Mesh m_mesh;
     public Mesh mesh {
         get {
@@ -16,6 +17,25 @@ public class MapLine : MonoBehaviour {
 
     private float lifeTime;
     private float time;
+    private string armyUUID;
+
+    void Awake() {
+        GameLib.Event.EventCenter.addListener("moveArmyCostDiamondFinish", moveArmyFinish);
+    }
+
+    void OnDestroy() {
+        GameLib.Event.EventCenter.removeListener("moveArmyCostDiamondFinish", moveArmyFinish);
+    }
+
+    private void moveArmyFinish(string eventName, object data) {
+        if (armyUUID == data as string) {
+            Destroy(gameObject);
+        }
+    }
+
+    public void setArmyUUID(string v) {
+        armyUUID = v;
+    }
 
     public void setLine(Vector2 startWorldPos, Vector2 endWorldPos, float lifeTime) {
         time = 0;
