@@ -310,29 +310,28 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Immediate-mode buttons: each frame's GUI.Button calls are recorded for the host's screen, and
-    /// the one the host clicked answers true once.
+    /// Immediate-mode buttons: each frame's GUI.Button calls are recorded, in order, for the host's
+    /// screen, and the one the host clicked (by its place in that order) answers true once.
     /// </summary>
     public static class GUI
     {
         static List<string> s_Drawn = new List<string>();
         static List<string> s_Current = new List<string>();
-        static string s_Clicked;
+        static int s_Clicked = -1;
 
         public static List<string> buttons { get { return new List<string>(s_Drawn); } }
 
-        /// <summary>Clicks the button with this text on the next frame.</summary>
-        public static void Click(string text) { s_Clicked = text; }
+        /// <summary>Clicks the index-th button drawn on the next frame.</summary>
+        public static void Click(int index) { s_Clicked = index; }
 
         internal static void BeginFrame() { s_Current = new List<string>(); }
 
-        internal static void EndFrame() { s_Drawn = s_Current; s_Clicked = null; }
+        internal static void EndFrame() { s_Drawn = s_Current; s_Clicked = -1; }
 
         public static bool Button(Rect position, string text)
         {
             s_Current.Add(text);
-            if (s_Clicked != null && s_Clicked == text) { s_Clicked = null; return true; }
-            return false;
+            return s_Current.Count - 1 == s_Clicked;
         }
     }
 }
