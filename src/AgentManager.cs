@@ -93,6 +93,12 @@ public class AgentManager : MonoBehaviour
             }
         }
 
+        // Every flag, soldier and monster is placed under the battle map.
+        if (GameLogic.control.GameControl.battleMap == null)
+        {
+            GameLogic.control.GameControl.createFightMap();
+        }
+
         // Flags go into the team lists, so units can target them. Losing one ends the battle
         // through removeAgent.
         selfFlagAgent = new BattleFlag().create(Team.self, Team.enemy, destPos, this);

@@ -278,11 +278,11 @@ public class BattleSceneUI : UIView
                     var enemyItem = enemyFightUnitItems[j];
                     if( fightEntity.DefenderSortId.IndexOf( enemyItem.data.SortId ) != -1 )
                     {
-                        // Damage is read by the same index as the fight list, so its entries must
-                        // follow the order in which defenders were added. Hp must change before
+                        // Damage runs parallel to DefenderSortId. Hp must change before
                         // updateHpBar, which reads it.
-                        enemyItem.data.Hp -= fightEntity.Damage[j];
-                        enemyItem.updateHpBar(fightEntity.Damage[j] );
+                        var damage = fightEntity.Damage[fightEntity.DefenderSortId.IndexOf( enemyItem.data.SortId )];
+                        enemyItem.data.Hp -= damage;
+                        enemyItem.updateHpBar( damage );
                     }
                 }
             }
@@ -302,8 +302,9 @@ public class BattleSceneUI : UIView
                     var enemyItem = selfFightUnitItems[j];
                     if( fightEntity.DefenderSortId.IndexOf( enemyItem.data.SortId ) != -1 )
                     {
-                        enemyItem.data.Hp -= fightEntity.Damage[j];
-                        enemyItem.updateHpBar(fightEntity.Damage[j] );
+                        var damage = fightEntity.Damage[fightEntity.DefenderSortId.IndexOf( enemyItem.data.SortId )];
+                        enemyItem.data.Hp -= damage;
+                        enemyItem.updateHpBar( damage );
                     }
                 }
             }

@@ -44,6 +44,7 @@ public class GameMain : MonoBehaviour
         GameControl.CurrentGameChannel = (GameChannel)Enum.Parse(typeof(GameChannel), DataManager.getDefaultConfigValueByKey("channel"));
         PluginManager.current.init();
         GameConnectLogic.regProxy();
+        AudioManager.playBg("bgMusic");
         new CheckVersion().loadVersion(() =>
         {
             EventCenter.dispatchEvent(GameEventConst.GAME_LOGIN, null);

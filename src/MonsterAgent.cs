@@ -35,7 +35,7 @@ public class MonsterAgent : Agent
     }
 
     /// <summary>
-    /// Only the team event is sent; monster stats are not set here.
+    /// Sends the team event and sets the monster's stats.
     /// </summary>
     protected override void CalculateAgentInfo()
     {
@@ -47,5 +47,13 @@ public class MonsterAgent : Agent
         {
             dispatchEvent("isEnemy");
         }
+        // Same field rules as SoldierAgent, with the monster's config.
+        m_attack = monsterInfo.BaseAttack;
+        m_maxHp = monsterInfo.BaseHp;
+        m_hp = m_maxHp;
+        m_attackSpeed = monsterInfo.AttackSpeed;
+        m_moveSpeed = 2f;
+        m_viewDistance = 6f;
+        m_attackDistance = 1f;
     }
 }

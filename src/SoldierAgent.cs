@@ -44,6 +44,16 @@ public class SoldierAgent : Agent
             dispatchEvent("isEnemy");
         }
 
+        // Attack, hp and the seconds between hits come from the soldier's config; the field's
+        // distances are fixed: a step of 2 units a second, enemies seen within 6, hit within 1.
+        m_attack = soldierInfo.BaseAttack;
+        m_maxHp = soldierInfo.BaseHp;
+        m_hp = m_maxHp;
+        m_attackSpeed = soldierInfo.AttackSpeed;
+        m_moveSpeed = 2f;
+        m_viewDistance = 6f;
+        m_attackDistance = 1f;
+
         // Skill is created per id; the enemy list is reused on each attack to avoid allocation.
         m_bs = SoldierSkill.GeBaseSkill(id);
         m_bs.self = this;

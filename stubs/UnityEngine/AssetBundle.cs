@@ -162,6 +162,9 @@ namespace UnityEngine
 
             void FillFields(Object owner, GameObject go, string prefix, int depth, List<Type> chain)
             {
+                UI.Dropdown dropdown = owner as UI.Dropdown;
+                string options = dropdown == null ? null : m_Bundle.Hint(m_Key, prefix + "options");
+                if (options != null) dropdown.AddOptions(new List<string>(Array.ConvertAll(options.Split(','), s => s.Trim())));
                 bool engine = owner.GetType().Assembly == typeof(Object).Assembly;
                 foreach (FieldInfo f in Cloner.SerializedFields(owner.GetType()))
                 {
@@ -187,7 +190,18 @@ namespace UnityEngine
                         f.SetValue(owner, items);
                         continue;
                     }
-                    if (!typeof(Object).IsAssignableFrom(ft)) continue;
+                    if (hint != null && (ft.IsPrimitive || ft.IsEnum || ft == typeof(string)))
+                    {
+                        f.SetValue(owner, ft.IsEnum ? Enum.Parse(ft, hint) : Convert.ChangeType(hint, ft, System.Globalization.CultureInfo.InvariantCulture));
+                        continue;
+                    }
+                    if (!typeof(Object).IsAssignableFrom(ft))
+                    {
+                        // Unity gives a serializable class field a fresh instance, never null.
+                        if (value == null && ft.IsClass && ft != typeof(string) && ft.GetConstructor(Type.EmptyTypes) != null)
+                            f.SetValue(owner, Activator.CreateInstance(ft));
+                        continue;
+                    }
                     if (value != null && (Object)value != null) continue;
                     Object made = Make(go, f.Name, ft, hint, path, depth, chain);
                     if (made != null) f.SetValue(owner, made);

@@ -183,7 +183,8 @@ namespace UnityEngine
             foreach (KeyValuePair<Object, Object> kv in map)
                 if (kv.Key is Component && !(kv.Key is Transform)) CopyFields(kv.Key, kv.Value, map);
             copy.name = srcGo.name + "(Clone)";
-            copy.m_IsAsset = false;
+            foreach (Object o in map.Values)
+                if (o is GameObject) ((GameObject)o).m_IsAsset = false;
             copy.transform.SetParentInternal(parent, worldPositionStays);
             EngineLoop.RegisterHierarchy(copy);
             GameObject.ActivateHierarchy(copy);
