@@ -121,9 +121,9 @@ public partial class World
         }
         AddExp(p.Info, (uint)expGain);
         s.Request = result;
-        string where = c.DestPost.X + "_" + c.DestPost.Y;
-        AddMail(p, 2, "fightMail_title", where + "," + kills + "," + lost, 0, null);
-        if (!monster && !foe.IsBot) AddMail(foe, 2, "fightMail_title", c.SrcPos.X + "_" + c.SrcPos.Y + "," + lost + "," + kills, 0, null);
+        string report = p.Info.Name + "," + c.DestPost.X + "_" + c.DestPost.Y + ",";
+        AddMail(p, 2, "fightMail_title", report + (win ? "won" : "lost") + " - " + kills + " killed / " + lost + " lost", 0, null);
+        if (!monster && !foe.IsBot) AddMail(foe, 2, "fightMail_title", report + (win ? "lost" : "won") + " - " + lost + " killed / " + kills + " lost", 0, null);
         return new GameMsg { ScFightRequest = s };
     }
 

@@ -66,6 +66,9 @@ public class Server
     volatile bool running;
     readonly List<Connection> conns = new List<Connection>();
 
+    public Server(int httpPort, int gatePort, string dataDir, double clockOffsetHours = 0, bool refuseLogin = false)
+        : this(new ServerSettings { HttpPort = httpPort, GatePort = gatePort, DataDir = dataDir, ClockOffsetHours = clockOffsetHours, RefuseLogin = refuseLogin }) { }
+
     public Server(ServerSettings settings)
     {
         Settings = settings;

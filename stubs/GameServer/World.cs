@@ -118,7 +118,7 @@ public partial class World
         bot.Armies.Add(NewArmy(hx + 3, hy - 5, 1001, 1, 12, 1003, 1, 6));
         Players[bot.Key] = bot;
 
-        AddMail(p, 2, "fightMail_title", (hx + 3) + "_" + (hy - 5) + ",5,3", 0, null);
+        AddMail(p, 2, "fightMail_title", bot.Info.Name + "," + (hx + 3) + "_" + (hy - 5) + ",lost - 5 killed / 3 lost", 0, null);
         AddMail(p, 3, "itemMail_title", "1,3001,2", 2, new ItemData { Id = 3001, Num = 2, CreateTime = now }.ToByteString());
         AddMail(p, 1, "Supplies", "Supplies for your first march.", 1, new ResBag { Gold = 500, Food = 1000, Wood = 1000 }.ToByteString());
         AddMail(p, 1, "Boss battle", "The boss appears every day from 12:00 to 12:30.", 0, null);
@@ -134,8 +134,8 @@ public partial class World
         return a;
     }
 
-    // Mail types: 2 fight (title a language key, content "a,b,c"), 3 item (title a
-    // language key, content "k,itemId,num"), 1 plain. ExtraType 1 = ResBag, 2 = ItemData.
+    // Mail types: 2 fight (title a language key; content "name,x_y,result" for fightMail_content),
+    // 3 item (content "k,itemId,num" for itemMail_content<k>), 1 plain. ExtraType 1 ResBag, 2 ItemData.
     public void AddMail(PlayerState p, int type, string title, string content, int extraType, ByteString extra)
     {
         long now = Now;
