@@ -9,12 +9,14 @@ using GameLogic.Data;
 using GameLogic.Net;
 using GameLogic.Net.Protocol;
 using GameLogic.UI;
+using GameLogic.UI.Event;
 using UnityEngine;
 
 /// <summary>
 /// The start scene's script: it starts the framework, and once the assets are up to date it
 /// registers the config tables, picks the channel's SDK, registers the proxies, checks the version
-/// and logs in. The loading screen (InitUI) follows its steps. It carries the Loom that runs
+/// and logs in: to the channel's SDK first when there is one, then, on its success, to the login
+/// server. The loading screen (InitUI) follows its steps. It carries the Loom that runs
 /// socket callbacks on the main thread, and drives the framework every frame.
 /// </summary>
 public class GameMain : MonoBehaviour
@@ -22,6 +24,11 @@ public class GameMain : MonoBehaviour
     void Awake()
     {
         gameObject.AddComponent<Loom>();
+    }
+
+    void OnDestroy()
+    {
+        EventCenter.removeListener(UIEventConst.SDK_Login_SUCCESS, sdkLoginFun);
     }
 
     void Start()
@@ -45,11 +52,24 @@ public class GameMain : MonoBehaviour
         PluginManager.current.init();
         GameConnectLogic.regProxy();
         AudioManager.playBg("bgMusic");
+        EventCenter.addListener(UIEventConst.SDK_Login_SUCCESS, sdkLoginFun);
         new CheckVersion().loadVersion(() =>
         {
             EventCenter.dispatchEvent(GameEventConst.GAME_LOGIN, null);
-            new LoginConnect().loginServer();
+            if (PluginManager.current.getPlatformSDK() == null)
+            {
+                new LoginConnect().loginServer();
+            }
+            else
+            {
+                PluginManager.current.login();
+            }
         });
+    }
+
+    private void sdkLoginFun(string eventName, object data)
+    {
+        new LoginConnect().loginServer();
     }
 
     void Update()

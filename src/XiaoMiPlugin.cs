@@ -2,6 +2,8 @@ using System;
 using GameLogic.Net;
 using GameLogic.Data;
 using GameLib.Net;
+using GameLib.Event;
+using GameLogic.UI.Event;
 using UnityEngine;
 
 /// <summary>
@@ -52,6 +54,7 @@ public class XiaoMiPlugin : IPlatformSDK
         Account account = JsonUtility.FromJson<Account>(msg);
         uid = account.uid ?? string.Empty;
         session = account.session ?? string.Empty;
+        EventCenter.dispatchEvent(UIEventConst.SDK_Login_SUCCESS, null);
     }
 
     //成功支付回调

@@ -118,6 +118,8 @@ namespace GameLib.Net.ClientSocket
             }
             _headerBytes = new byte[this.protocol.headerLenght];
             _bodyLengthBytes = new byte[this.protocol.bodySizeLength];
+            // Bytes left from an earlier connection are not part of the new stream.
+            _receiveBuffer.SetLength(0);
             _sock.connect(ip, port);
         }
 

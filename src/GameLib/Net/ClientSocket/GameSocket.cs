@@ -137,10 +137,23 @@ namespace GameLib.Net.ClientSocket
             {
                 _client.BeginReceive(data, 0, data.Length, SocketFlags.None, delegate (IAsyncResult asyncResult)
                 {
-                    int length = _client.EndReceive(asyncResult);
-                    if (OnReciveEvent != null)
-                        OnReciveEvent.Invoke(data, length);
-                    asynRecive();
+                    try
+                    {
+                        int length = _client.EndReceive(asyncResult);
+                        // Zero bytes means the other end closed the connection.
+                        if (length == 0)
+                        {
+                            toMainThreadCallEvent(GameSocketEvent.GameSocketDisconnectSuccess, this);
+                            return;
+                        }
+                        if (OnReciveEvent != null)
+                            OnReciveEvent.Invoke(data, length);
+                        asynRecive();
+                    }
+                    catch (Exception)
+                    {
+                        toMainThreadCallEvent(GameSocketEvent.GameSocketConnectFail, this);
+                    }
                 }, null);
             }
             catch (Exception)
