@@ -3,7 +3,8 @@
 // file). Loading a GameObject asset builds it as a prefab would be: the root carries the classes,
 // and every unset serialized reference field is filled with a new child named after the field,
 // carrying the field's type, recursively. "asset/path.prefab#field.sub = ClassName" or
-// "= 9 x ClassName" says what to build where the field's type alone does not tell.
+// "= 9 x ClassName" says what to build where the field's type alone does not tell, "= value" sets
+// a plain field, and "=" with nothing leaves a field empty (a link the game sets at run time).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -172,6 +173,7 @@ namespace UnityEngine
                     if (f.DeclaringType.Assembly == typeof(Object).Assembly && !f.IsPublic) continue;
                     string path = prefix + f.Name;
                     string hint = m_Bundle.Hint(m_Key, path);
+                    if (hint != null && hint.Length == 0) continue;
                     Type ft = f.FieldType;
                     object value = f.GetValue(owner);
                     if (ft.IsArray || (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))

@@ -52,15 +52,6 @@ namespace UnityPlayer
             // The map view turns the camera's control on once the map is there.
             cam.AddComponent<CameraControl>().enabled = false;
 
-            if (Scene == "test1")
-            {
-                GameObject battle = new GameObject("AgentManager");
-                battle.AddComponent<AgentManager>();
-                battle.AddComponent<EnemyToFightAI>();
-                new GameObject("Test1").AddComponent<Test1>();
-                return;
-            }
-
             GameObject init = new GameObject("InitUI", typeof(RectTransform));
             init.transform.SetParent(canvas.transform, false);
             InitUI ui = init.AddComponent<InitUI>();
@@ -69,6 +60,19 @@ namespace UnityPlayer
             ui.versionText = Child(init, "versionText").AddComponent<Text>();
 
             new GameObject("GameMain").AddComponent<GameMain>();
+
+            // The agent battle's test scene needs the game's assets and tables: it is added to the
+            // start scene once they are up to date.
+            if (Scene == "test1") GameLib.Event.EventCenter.addListener(GameLib.Event.GameEventConst.GAME_RES_UPDATE_COMPLETE, LoadTest1);
+        }
+
+        void LoadTest1(string eventName, object data)
+        {
+            GameLib.Event.EventCenter.removeListener(GameLib.Event.GameEventConst.GAME_RES_UPDATE_COMPLETE, LoadTest1);
+            GameObject battle = new GameObject("AgentManager");
+            battle.AddComponent<AgentManager>();
+            battle.AddComponent<EnemyToFightAI>();
+            new GameObject("Test1").AddComponent<Test1>();
         }
 
         static GameObject Child(GameObject parent, string name)
@@ -96,11 +100,22 @@ namespace UnityPlayer
             Load();
         }
 
+        /// <summary>The object at PATH below the Canvas; "name[N]" in a path is the N-th (from 0) of the siblings sharing that name, as the screen prints them.</summary>
         public GameObject Find(string path)
         {
-            Transform canvas = Canvas;
-            Transform t = canvas == null ? null : canvas.Find(path);
+            Transform t = Canvas;
+            foreach (string part in path.Split('/'))
+                if (t != null && part.Length > 0) t = Named(t, part);
             return t == null ? null : t.gameObject;
+        }
+
+        static Transform Named(Transform parent, string part)
+        {
+            int n = 0, open = part.LastIndexOf('[');
+            if (open > 0 && part.EndsWith("]") && int.TryParse(part.Substring(open + 1, part.Length - open - 2), out n)) part = part.Substring(0, open);
+            foreach (Transform c in parent)
+                if (c != null && c.name == part && n-- == 0) return c;
+            return null;
         }
 
         /// <summary>
@@ -254,7 +269,16 @@ namespace UnityPlayer
                 string line = State(c);
                 if (line != null) sb.AppendLine("  " + path + " " + line);
             }
-            foreach (Transform child in t) Describe(sb, child, path + "/" + child.name);
+            // Siblings sharing a name (a list's copies) are told apart as name, name[1], name[2] ...
+            Dictionary<string, int> seen = new Dictionary<string, int>();
+            foreach (Transform child in t)
+            {
+                if (child == null) continue;
+                int k;
+                seen.TryGetValue(child.name, out k);
+                seen[child.name] = k + 1;
+                Describe(sb, child, path + "/" + child.name + (k > 0 ? "[" + k + "]" : ""));
+            }
         }
 
         static string State(Component c)

@@ -28,7 +28,7 @@ namespace Game.Tests
         readonly bool ownFolder;
 
         /// <summary>A new game: a fresh save folder unless one is given (to start again on the same device).</summary>
-        public GameSession(Action<ServerSettings> configure = null, string saveFolder = null, string version = "1.0.0", Server server = null)
+        public GameSession(Action<ServerSettings> configure = null, string saveFolder = null, string version = "1.0.0", Server server = null, string scene = "start")
         {
             Folder = saveFolder ?? Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
             ServerSettings settings = new ServerSettings { HttpPort = 0, GatePort = 0, DataDir = RepoData };
@@ -43,7 +43,7 @@ namespace Game.Tests
             File.Copy(Path.Combine(RepoData, "StreamingAssets", "Configs.json"), Path.Combine(streaming, "Configs.json"), true);
             File.WriteAllText(Path.Combine(streaming, "defaultConfig.bytes"), File.ReadAllText(Path.Combine(RepoData, "StreamingAssets", "defaultConfig.bytes")).Replace(":18080", ":" + Server.HttpPort));
 
-            Player = new Player(Path.Combine(Folder, "data"), Path.Combine(Folder, "persistent"), version, "start");
+            Player = new Player(Path.Combine(Folder, "data"), Path.Combine(Folder, "persistent"), version, scene);
             Player.Load();
         }
 
