@@ -199,9 +199,9 @@ namespace GameLogic.Net
             ScWeekReward rewardData = msg.ScWeekReward;
             if (rewardData.IsSuccess)
             {
-                // Sunday is 0 in DayOfWeek, so it becomes 7 to make Monday to Sunday 1 to 7, using
-                // UTC and not local time.
-                int currenDay = (int)DateTime.UtcNow.DayOfWeek;
+                // Sunday is 0 in DayOfWeek, so it becomes 7 to make Monday to Sunday 1 to 7, the
+                // server's day as WeekRewardUI shows it.
+                int currenDay = (int)GameLib.Utils.LibUtil.ConvertIntDateTime(PlayerControl.serverTime).DayOfWeek;
                 if (currenDay == 0)
                 {
                     currenDay = 7;

@@ -388,8 +388,8 @@ namespace GameLogic.control
         public static bool checkEquipment(int id)
         {
             string str = id.ToString();
-            // Substring match on the comma list, so id 1 also matches a slot holding 12.
-            int index = self.Equipment.IndexOf(str);
+            // Matched against each slot of the comma list, so id 1 does not match a slot holding 12.
+            int index = System.Array.IndexOf(self.Equipment.Split(','), str);
             if (index == -1)
             {
                 return false;
