@@ -108,7 +108,7 @@ public partial class World
         Players[p.Key] = p;
         // Around the home (dx, dy, type 1 city / 2 resource / 3 monster, ResType or monster id, lv, monsters).
         foreach (int[] t in new[] { new[] { 0, 0, 1, 0, 1, 0 }, new[] { 2, 0, 2, 1, 2, 0 }, new[] { -1, 3, 2, 3, 1, 0 }, new[] { 1, -3, 2, 2, 1, 0 },
-            new[] { 1, 4, 3, 2001, 1, 8 }, new[] { -2, -4, 3, 2002, 2, 12 }, new[] { 4, 6, 3, 2003, 3, 15 }, new[] { -3, 1, 1, 0, 2, 0 }, new[] { 3, -5, 0, 0, 0, 0 } })
+            new[] { 1, 4, 3, 1001, 1, 8 }, new[] { -2, -4, 3, 1002, 2, 12 }, new[] { 4, 6, 3, 1003, 3, 15 }, new[] { -3, 1, 1, 0, 2, 0 }, new[] { 3, -5, 0, 0, 0, 0 } })
             SetTile(hx + t[0], hy + t[1], new TileOverride { Type = (MapTileType)t[2], Res = t[2] == 2 ? (ResType)t[3] : 0, MonsterId = t[2] == 3 ? t[3] : 0, Lv = t[4], MonsterNum = t[5] });
         p.Armies.Add(NewArmy(hx, hy, 1001, 1, 30, 1002, 1, 20));
         p.Armies.Add(NewArmy(hx + 2, hy, 1001, 1, 20, 1002, 1, 10));
@@ -224,7 +224,7 @@ public partial class World
     }
 
     // A tile's ground: its override, else the seeded generator's (about 5% cities,
-    // 12% resource points, 10% monsters 2001-2003, the rest plain).
+    // 12% resource points, 10% monsters 1001-1003 (id 1000 + level, as MapControl reads it), the rest plain).
     public TileOverride Ground(int x, int y)
     {
         TileOverride t;
@@ -237,7 +237,7 @@ public partial class World
         uint r = Hash(x, y, 1) % 100, a = Hash(x, y, 2), b = Hash(x, y, 3);
         if (r < 5) { t.Type = MapTileType.City; t.Lv = 1 + (int)(a % 5); }
         else if (r < 17) { t.Type = MapTileType.ResPoint; t.Res = (ResType)(1 + a % 5); t.Lv = 1 + (int)(b % 5); }
-        else if (r < 27) { t.Type = MapTileType.Monster; t.MonsterId = 2001 + (int)(a % 3); t.Lv = 1 + (int)(b % 5); t.MonsterNum = 5 + t.Lv * 3 + (int)(a % 5); }
+        else if (r < 27) { t.Type = MapTileType.Monster; t.Lv = 1 + (int)(a % 3); t.MonsterId = 1000 + t.Lv; t.MonsterNum = 5 + t.Lv * 3 + (int)(a % 5); }
         return t;
     }
 

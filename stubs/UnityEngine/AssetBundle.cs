@@ -169,10 +169,10 @@ namespace UnityEngine
                 bool engine = owner.GetType().Assembly == typeof(Object).Assembly;
                 foreach (FieldInfo f in Cloner.SerializedFields(owner.GetType()))
                 {
-                    if (engine && !f.IsPublic) continue;
-                    if (f.DeclaringType.Assembly == typeof(Object).Assembly && !f.IsPublic) continue;
                     string path = prefix + f.Name;
                     string hint = m_Bundle.Hint(m_Key, path);
+                    // The engine's private fields take only a plain value a line gives (a slider's m_MaxValue).
+                    if ((engine || f.DeclaringType.Assembly == typeof(Object).Assembly) && !f.IsPublic && (hint == null || !f.FieldType.IsPrimitive)) continue;
                     if (hint != null && hint.Length == 0) continue;
                     Type ft = f.FieldType;
                     object value = f.GetValue(owner);

@@ -111,6 +111,9 @@ namespace UnityPlayer
 
         static Transform Named(Transform parent, string part)
         {
+            // A view's array items are named so ("btns[0]"): the exact name comes first.
+            foreach (Transform c in parent)
+                if (c != null && c.name == part) return c;
             int n = 0, open = part.LastIndexOf('[');
             if (open > 0 && part.EndsWith("]") && int.TryParse(part.Substring(open + 1, part.Length - open - 2), out n)) part = part.Substring(0, open);
             foreach (Transform c in parent)
