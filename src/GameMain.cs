@@ -51,6 +51,9 @@ public class GameMain : MonoBehaviour
         GameControl.CurrentGameChannel = (GameChannel)Enum.Parse(typeof(GameChannel), DataManager.getDefaultConfigValueByKey("channel"));
         PluginManager.current.init();
         GameConnectLogic.regProxy();
+        // The volumes the settings saved (SetUI) apply from the start.
+        AudioManager.musicVolume = DataManager.gd.bgV;
+        AudioManager.soundVolume = DataManager.gd.soundV;
         AudioManager.playBg("bgMusic");
         EventCenter.addListener(UIEventConst.SDK_Login_SUCCESS, sdkLoginFun);
         new CheckVersion().loadVersion(() =>

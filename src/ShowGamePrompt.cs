@@ -43,9 +43,10 @@ public class ShowGamePrompt : UIView {
         tm.transform.DOMoveY(tm.transform.position.y + 100, 1);
         t.DOFade(0, 0.5f).SetDelay(0.5f).OnComplete(delegate()
         {
+            // Destroy takes effect at the end of the frame, so the copy leaves the layer first; a
+            // count of 1 then means only the hidden template is left.
+            tm.transform.SetParent(null);
             GameObject.Destroy(tm);
-            // A count of 1 means only the hidden template is left. Destroy takes effect at the end
-            // of the frame, so the copy being removed is still counted here.
             if (this.transform.childCount == 1)
             {
                 //没有
@@ -68,6 +69,7 @@ public class ShowGamePrompt : UIView {
         tm.transform.DOMoveY(tm.transform.position.y + 100, 1);
         t.DOFade(0, 0.5f).SetDelay(0.5f).OnComplete(delegate()
         {
+            tm.transform.SetParent(null);
             GameObject.Destroy(tm);
             if (this.transform.childCount == 1)
             {

@@ -4,7 +4,9 @@
 // and every unset serialized reference field is filled with a new child named after the field,
 // carrying the field's type, recursively. "asset/path.prefab#field.sub = ClassName" or
 // "= 9 x ClassName" says what to build where the field's type alone does not tell, "= value" sets
-// a plain field, and "=" with nothing leaves a field empty (a link the game sets at run time).
+// a plain field, "=" with nothing leaves a field empty (a link the game sets at run time), and
+// "#field.sizeDelta = W, H" gives the child built for the field that size (a fixed-size rectangle);
+// toggles whose "#field.group" lines name the same group share one ToggleGroup on the view's root.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -124,12 +126,15 @@ namespace UnityEngine
         {
             readonly AssetBundle m_Bundle;
             readonly string m_Key;
+            readonly Dictionary<string, UI.ToggleGroup> m_Groups = new Dictionary<string, UI.ToggleGroup>();
+            GameObject m_Root;
 
             public ViewBuilder(AssetBundle bundle, string key) { m_Bundle = bundle; m_Key = key; }
 
             public GameObject Build(string name, string classes, bool isRoot)
             {
                 GameObject go = new GameObject(name, true, false);
+                if (isRoot) m_Root = go;
                 RectTransform rt = (RectTransform)go.transform;
                 rt.anchorMin = Vector2.zero;
                 rt.anchorMax = Vector2.one;
@@ -166,6 +171,14 @@ namespace UnityEngine
                 UI.Dropdown dropdown = owner as UI.Dropdown;
                 string options = dropdown == null ? null : m_Bundle.Hint(m_Key, prefix + "options");
                 if (options != null) dropdown.AddOptions(new List<string>(Array.ConvertAll(options.Split(','), s => s.Trim())));
+                UI.Toggle toggle = owner as UI.Toggle;
+                string group = toggle == null ? null : m_Bundle.Hint(m_Key, prefix + "group");
+                if (group != null)
+                {
+                    UI.ToggleGroup g;
+                    if (!m_Groups.TryGetValue(group, out g)) m_Groups[group] = g = m_Root.AddComponent<UI.ToggleGroup>();
+                    toggle.group = g;
+                }
                 bool engine = owner.GetType().Assembly == typeof(Object).Assembly;
                 foreach (FieldInfo f in Cloner.SerializedFields(owner.GetType()))
                 {
@@ -245,6 +258,8 @@ namespace UnityEngine
                 rt.anchorMin = Vector2.zero;
                 rt.anchorMax = Vector2.one;
                 rt.sizeDelta = Vector2.zero;
+                string size = m_Bundle.Hint(m_Key, path + ".sizeDelta");
+                if (size != null) rt.sizeDelta = new Vector2(float.Parse(size.Split(',')[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(size.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture));
                 rt.m_Parent = owner.transform;
                 owner.transform.m_Children.Add(rt);
                 List<Component> added = new List<Component>();

@@ -345,7 +345,7 @@ namespace UnityEngine.UI
         public class ToggleEvent : UnityEvent<bool> { }
 
         [SerializeField] bool m_IsOn;
-        ToggleGroup m_Group;
+        [SerializeField] ToggleGroup m_Group;
         ToggleEvent m_OnValueChanged = new ToggleEvent();
         public Graphic graphic;
 
@@ -376,6 +376,9 @@ namespace UnityEngine.UI
         }
 
         public void SetIsOnWithoutNotify(bool value) { m_IsOn = value; }
+
+        // A copy of a view joins the copy of its group.
+        protected override void OnEnable() { base.OnEnable(); group = m_Group; }
 
         public virtual void OnPointerClick(PointerEventData eventData)
         {
@@ -456,6 +459,7 @@ namespace UnityEngine.UI
 
     public class Dropdown : Selectable
     {
+        [Serializable]
         public class OptionData
         {
             public OptionData() { }
@@ -469,7 +473,7 @@ namespace UnityEngine.UI
         public class DropdownEvent : UnityEvent<int> { }
 
         [SerializeField] int m_Value;
-        List<OptionData> m_Options = new List<OptionData>();
+        [SerializeField] List<OptionData> m_Options = new List<OptionData>();
         DropdownEvent m_OnValueChanged = new DropdownEvent();
         public Text captionText;
 
