@@ -72,7 +72,7 @@ namespace Game.Tests
             using (GameSession s = Enter())
             {
                 s.Click(Main + "mailBtn/mailBtn");
-                s.RunUntil(() => Row(s, MailRows, "Supplies") != null, "the mail list");
+                s.RunUntil(() => Row(s, MailRows, "Boss battle") != null, "the whole mail list");
                 Image marker = s.Player.Find(Main + "mailBtn").GetComponent<MailBtn>().mailStatus;
                 Assert.True(marker.enabled);
 
@@ -101,6 +101,41 @@ namespace Game.Tests
                 s.RunUntil(() => RowCount(s, MailRows) == 0, "an empty list");
                 Assert.False(marker.enabled);
                 lock (s.Server.World.Sync) Assert.Empty(Me(s).Mails);
+                Assert.Empty(EngineLoop.Errors);
+            }
+        }
+
+        [Fact]
+        public void BagWearsEquipmentAndOpensAResourcePackUntilItIsUsedUp()
+        {
+            using (GameSession s = Enter())
+            {
+                s.Click(Main + "btn");
+                s.RunUntil(() => Row(s, BagRows, Lang("item_3001")) != null, "the bag");
+                lock (s.Server.World.Sync) Assert.Equal(Me(s).Bag.Count, RowCount(s, BagRows));
+
+                Tap(s, Row(s, BagRows, Lang("item_4001")));
+                Assert.Equal(Lang("itemDesc_4001"), Text(s, "UIRoot/BagUI(Clone)/itemInfo/descText"));
+                s.Click("UIRoot/BagUI(Clone)/itemInfo/useBtn");
+                s.RunUntil(() => PlayerControl.getEquipment() == "1,0,0,0", "the sword worn");
+                Assert.NotNull(Row(s, BagRows, Lang("item_4001") + "(" + Lang("used") + ")"));
+
+                uint food = PlayerControl.getFood();
+                GameObject pack = Row(s, BagRows, Lang("item_3001"));
+                Tap(s, pack);
+                Assert.StartsWith(Lang("itemDesc_3001") + Lang("bagUI_ExpireTimeText"), Text(s, "UIRoot/BagUI(Clone)/itemInfo/descText"));
+                s.Click("UIRoot/BagUI(Clone)/itemInfo/useBtn");
+                s.RunUntil(() => GameSession.UI("showRewardUI") != null && PlayerControl.getFood() == food + 500, "the pack's food");
+                Assert.Equal("500", Text(s, "UIRoot/ShowRewardUI(Clone)/FoodText"));
+                Assert.Equal("1", pack.transform.Find("numText").GetComponent<Text>().text);
+                s.Click("UIRoot/ShowRewardUI(Clone)/okBtn");
+                s.Click("UIRoot/BagUI(Clone)/itemInfo/useBtn");
+                s.RunUntil(() => Row(s, BagRows, Lang("item_3001")) == null, "the used-up pack to leave the list");
+                Assert.False(s.Player.Find("UIRoot/BagUI(Clone)/itemInfo").activeSelf);
+
+                s.Click("UIRoot/BagUI(Clone)/closeBtn");
+                s.Click(Main + "headPanel/playerBtn");
+                Assert.Equal(string.Format(Lang("playerUI_equipText1"), "20%"), Text(s, "UIRoot/PlayerUI(Clone)/equipText1"));
                 Assert.Empty(EngineLoop.Errors);
             }
         }
@@ -206,6 +241,7 @@ namespace Game.Tests
             using (GameSession s = Enter())
             {
                 s.Click(Main + "taskBtn/taskBtn");
+                Assert.Equal(5, RowCount(s, TaskRows));
                 Button claim = Row(s, TaskRows, Lang("dailyTask_3")).transform.Find("getRewardBtn").GetComponent<Button>();
                 Assert.False(claim.interactable);
                 s.Click("UIRoot/DailyTaskUI(Clone)/closeBtn");
@@ -225,6 +261,7 @@ namespace Game.Tests
                 Assert.True(claim.interactable);
                 Tap(s, claim.gameObject);
                 s.RunUntil(() => Row(s, TaskRows, Lang("dailyTask_3")) == null, "the claimed task to leave the list");
+                Assert.Equal(4, RowCount(s, TaskRows));
                 Assert.Equal("500", Text(s, "UIRoot/ShowRewardUI(Clone)/FoodText"));
                 s.RunUntil(() => PlayerControl.getFood() == food + 500, "the task's food");
                 lock (s.Server.World.Sync) Assert.Equal(new[] { 3 }, Me(s).DailyTasksDone);
