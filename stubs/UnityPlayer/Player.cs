@@ -252,7 +252,36 @@ namespace UnityPlayer
             }
             List<string> gui = GUI.buttons;
             for (int i = 0; i < gui.Count; i++) sb.AppendLine("  gui[" + i + "] button \"" + gui[i] + "\"");
+            World(sb);
             return sb.ToString();
+        }
+
+        /// <summary>The sprites drawn in the world (outside the Canvas): where, which frame, and bars' fill.</summary>
+        static void World(StringBuilder sb)
+        {
+            bool first = true;
+            foreach (GameObject root in EngineLoop.Roots())
+            {
+                if (root.name == "Canvas" || !root.activeInHierarchy) continue;
+                foreach (SpriteRenderer r in root.GetComponentsInChildren<SpriteRenderer>())
+                {
+                    if (!r.enabled) continue;
+                    if (first) { sb.AppendLine("[world]"); first = false; }
+                    string path = r.name;
+                    for (Transform t = r.transform.parent; t != null; t = t.parent) path = t.name + "/" + path;
+                    Vector3 p = r.transform.position;
+                    string line = string.Format(CultureInfo.InvariantCulture, "  {0} ({1:0.0}, {2:0.0})", path, p.x, p.y);
+                    if (r.sprite != null) line += " \"" + r.sprite.name + "\"";
+                    if (r.sharedMaterial != null && r.sharedMaterial.HasProperty("_Color"))
+                    {
+                        Color c = r.sharedMaterial.GetColor("_Color");
+                        line += string.Format(CultureInfo.InvariantCulture, " colour {0:0.#},{1:0.#},{2:0.#}", c.r, c.g, c.b);
+                    }
+                    if (r.sharedMaterial != null && r.sharedMaterial.HasProperty("_progress"))
+                        line += string.Format(CultureInfo.InvariantCulture, " bar {0:0.00}", r.sharedMaterial.GetFloat("_progress"));
+                    sb.AppendLine(line);
+                }
+            }
         }
 
         static void Window(StringBuilder sb, Transform w, string path)

@@ -24,7 +24,6 @@ namespace UnityPlayer
                     case "--persistent": persistent = args[i + 1]; break;
                     case "--version": version = args[i + 1]; break;
                     case "--scene": scene = args[i + 1]; break;
-                    case "--language": Application.systemLanguage = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), args[i + 1], true); break;
                     default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
                 }
             }
