@@ -78,15 +78,20 @@ namespace Game.Tests
             return go == null ? null : go.GetComponent<T>();
         }
 
-        /// <summary>Clicks a control by its path below the window's root ("UIRoot/X(Clone)/..."), as the player does.</summary>
+        /// <summary>
+        /// Clicks a control by its path below the window's root ("UIRoot/X(Clone)/..."), as the
+        /// player does: a frame after what came before, as a finger is never quicker than a frame.
+        /// </summary>
         public void Click(string path)
         {
+            Frame();
             Assert.Null(Player.Click(path));
             Run(0.1f);
         }
 
         public void Set(string path, string value)
         {
+            Frame();
             Assert.Null(Player.Set(path, value));
             Run(0.1f);
         }

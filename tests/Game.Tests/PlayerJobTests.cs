@@ -48,6 +48,7 @@ namespace Game.Tests
         /// <summary>The player's click on an object found on the screen.</summary>
         static void Tap(GameSession s, GameObject go)
         {
+            s.Run(0.04f);
             Assert.True(ExecuteEvents.Execute<IPointerClickHandler>(go, new PointerEventData(EventSystem.current), (h, d) => h.OnPointerClick(d)));
             s.Run(0.1f);
         }
@@ -191,9 +192,8 @@ namespace Game.Tests
 
                 s.Set("UIRoot/RenameUI(Clone)/nameText", "Conqueror");
                 s.Click("UIRoot/RenameUI(Clone)/btn");
-                s.RunUntil(() => GameSession.UI("playerUI") != null, "the player window again");
+                s.RunUntil(() => GameSession.UI("playerUI") != null && Text(s, "UIRoot/PlayerUI(Clone)/nameText") == Lang("playerUI_nameText") + ":Conque", "the player window again, renamed");
                 Assert.Null(GameSession.UI("renameUI"));
-                Assert.Equal(Lang("playerUI_nameText") + ":Conque", Text(s, "UIRoot/PlayerUI(Clone)/nameText"));
                 lock (s.Server.World.Sync) Assert.Equal("Conque", Me(s).Info.Name);
             }
         }
