@@ -133,12 +133,8 @@ namespace UnityEngine
 
             public GameObject Build(string name, string classes, bool isRoot)
             {
-                GameObject go = new GameObject(name, true, false);
+                GameObject go = NewPart(name);
                 if (isRoot) m_Root = go;
-                RectTransform rt = (RectTransform)go.transform;
-                rt.anchorMin = Vector2.zero;
-                rt.anchorMax = Vector2.one;
-                rt.sizeDelta = Vector2.zero;
                 List<Component> added = new List<Component>();
                 foreach (string cls in classes.Split(','))
                 {
@@ -153,6 +149,17 @@ namespace UnityEngine
                     added.Add(go.AddComponent(t));
                 }
                 foreach (Component comp in added) Fill(comp, "", 0, new List<Type>());
+                return go;
+            }
+
+            /// <summary>A part of a view (not in the scene) whose rectangle fills its parent's.</summary>
+            static GameObject NewPart(string name)
+            {
+                GameObject go = new GameObject(name, true, false);
+                RectTransform rt = (RectTransform)go.transform;
+                rt.anchorMin = Vector2.zero;
+                rt.anchorMax = Vector2.one;
+                rt.sizeDelta = Vector2.zero;
                 return go;
             }
 
@@ -179,13 +186,12 @@ namespace UnityEngine
                     if (!m_Groups.TryGetValue(group, out g)) m_Groups[group] = g = m_Root.AddComponent<UI.ToggleGroup>();
                     toggle.group = g;
                 }
-                bool engine = owner.GetType().Assembly == typeof(Object).Assembly;
                 foreach (FieldInfo f in Cloner.SerializedFields(owner.GetType()))
                 {
                     string path = prefix + f.Name;
                     string hint = m_Bundle.Hint(m_Key, path);
                     // The engine's private fields take only a plain value a line gives (a slider's m_MaxValue).
-                    if ((engine || f.DeclaringType.Assembly == typeof(Object).Assembly) && !f.IsPublic && (hint == null || !f.FieldType.IsPrimitive)) continue;
+                    if (f.DeclaringType.Assembly == typeof(Object).Assembly && !f.IsPublic && (hint == null || !f.FieldType.IsPrimitive)) continue;
                     if (hint != null && hint.Length == 0) continue;
                     Type ft = f.FieldType;
                     object value = f.GetValue(owner);
@@ -253,11 +259,8 @@ namespace UnityEngine
                 Type concrete = type;
                 if (isComponent && !string.IsNullOrEmpty(classes)) concrete = FindType(classes.Split(',')[0].Trim()) ?? type;
                 if (isComponent && (concrete.IsAbstract || concrete.IsInterface)) return null;
-                GameObject child = new GameObject(name, true, false);
+                GameObject child = NewPart(name);
                 RectTransform rt = (RectTransform)child.transform;
-                rt.anchorMin = Vector2.zero;
-                rt.anchorMax = Vector2.one;
-                rt.sizeDelta = Vector2.zero;
                 string size = m_Bundle.Hint(m_Key, path + ".sizeDelta");
                 if (size != null) rt.sizeDelta = new Vector2(float.Parse(size.Split(',')[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(size.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture));
                 rt.m_Parent = owner.transform;

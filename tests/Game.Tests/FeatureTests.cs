@@ -11,6 +11,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
+using static Game.Tests.GameSession;
+
 namespace Game.Tests
 {
     /// <summary>J15 and J17-J21 (settings, resource exchange, turntable, boss battle, broadcast and rules, feedback windows) as the player runs them, then the rules beneath.</summary>
@@ -21,12 +23,6 @@ namespace Game.Tests
         const string Wheel = "UIRoot/ResTurntableUI(Clone)/";
         const string Boss = "UIRoot/BossBattleUI(Clone)/";
 
-        static string Lang(string key) { return (DataManager.getData("LoadPBData") as PBData).getLanguage(key); }
-
-        static string Text(GameSession s, string path) { return s.Player.Find(path).GetComponent<Text>().text; }
-
-        static string Key() { return ((DataManager.getData(DataManager.localStorageDataName) as StorageData).BinEncoding as GameData).sessionKey; }
-
         /// <summary>The ticker's ten tips, in turn.</summary>
         static string[] Tips()
         {
@@ -34,8 +30,6 @@ namespace Game.Tests
             for (int i = 0; i < 10; i++) tips[i] = Lang("gamePrompt_" + i);
             return tips;
         }
-
-        static PlayerState Me(GameSession s) { return s.Server.World.GetPlayer(Key()); }
 
         /// <summary>Today's 12:00 in the game's server time (seconds), as LibUtil counts it.</summary>
         static long Noon()
@@ -198,7 +192,7 @@ namespace Game.Tests
                 s.Run(0.1f);
                 Assert.Equal("1000000/1000000", Text(s, Boss + "bossHpText"));
                 string id;
-                lock (s.Server.World.Sync) id = s.Server.World.Boss.DamageId[Key()];
+                lock (s.Server.World.Sync) id = s.Server.World.Boss.DamageId[SessionKey()];
                 BossDamageConfig cfg = (DataManager.getData("LoadPBData") as PBData).GetBossDamageConfig(id);
                 Assert.StartsWith(Lang(cfg.Name), Text(s, Boss + "damageDescText"));
 
@@ -218,7 +212,7 @@ namespace Game.Tests
                 Assert.Equal(damage.ToString(), Text(s, Boss + "ranks/ranks[0]/damageText"));
 
                 // The last blow ends the battle.
-                lock (s.Server.World.Sync) { s.Server.World.Boss.Hp = 1; id = s.Server.World.Boss.DamageId[Key()]; }
+                lock (s.Server.World.Sync) { s.Server.World.Boss.Hp = 1; id = s.Server.World.Boss.DamageId[SessionKey()]; }
                 Trace(s, id);
                 s.Click(Boss + "atkBtn");
                 s.RunUntil(() => GameSession.UI("bossBattleUI") == null && GameSession.UI("showRewardUI") != null, "the finish");
@@ -320,7 +314,7 @@ namespace Game.Tests
                 {
                     ScResTurntable sc = new ScResTurntable { PlayerResNum = World.BagOf(Me(s).Info) };
                     sc.Reward.Add(rewards[slot - 1]);
-                    s.Server.Push(Key(), new GameMsg { MsgType = GameMsgType.ScResTurntableType, ScResTurntable = sc });
+                    s.Server.Push(SessionKey(), new GameMsg { MsgType = GameMsgType.ScResTurntableType, ScResTurntable = sc });
                     s.RunUntil(() => GameSession.UI("showRewardUI") != null, "the wheel to stop");
                     Assert.True(Mathf.Abs(Mathf.DeltaAngle(pan.localEulerAngles.z, slot * 30 - 15)) < 0.5f, "slot " + slot + " at " + pan.localEulerAngles.z);
                     s.Click("UIRoot/ShowRewardUI(Clone)/okBtn");
@@ -383,7 +377,7 @@ namespace Game.Tests
                 for (int count = 1; count <= 2; count++)
                 {
                     string news = "news " + count;
-                    s.Server.Push(Key(), new GameMsg { MsgType = GameMsgType.ScBroadcastType, ScBroadcast = new ScBroadcast { Info = new BroadcastInfo { Text = news, Count = count } } });
+                    s.Server.Push(SessionKey(), new GameMsg { MsgType = GameMsgType.ScBroadcastType, ScBroadcast = new ScBroadcast { Info = new BroadcastInfo { Text = news, Count = count } } });
                     s.RunUntil(() => ui.showText.text == news, "the news");
                     s.Run((count * pass - 3) / 30f);
                     Assert.Equal(news, ui.showText.text);

@@ -3,9 +3,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using GameLib;
+using GameLib.Data;
 using GameLib.Event;
 using GameLib.Net;
 using GameLib.View;
+using GameLogic.Data;
 using GameServer;
 using UnityEngine;
 using UnityPlayer;
@@ -71,6 +73,18 @@ namespace Game.Tests
         }
 
         public static GameObject UI(string name) { return UIManager.getUI(name); }
+
+        /// <summary>A language key's text in the game's current language.</summary>
+        public static string Lang(string key) { return (DataManager.getData(PBData.NAME) as PBData).getLanguage(key); }
+
+        /// <summary>The text shown at a path below the Canvas.</summary>
+        public static string Text(GameSession s, string path) { return s.Player.Find(path).GetComponent<UnityEngine.UI.Text>().text; }
+
+        /// <summary>The session key the game saved.</summary>
+        public static string SessionKey() { return DataManager.gd.sessionKey; }
+
+        /// <summary>The server's state of the player this game logged in as.</summary>
+        public static PlayerState Me(GameSession s) { return s.Server.World.GetPlayer(SessionKey()); }
 
         public static T UI<T>(string name) where T : Component
         {

@@ -12,21 +12,14 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
+using static Game.Tests.GameSession;
+
 namespace Game.Tests
 {
     /// <summary>J2-J6 and J16: the world map and the armies as the player runs them, and the rules beneath.</summary>
     public class MapTests
     {
         const string Menu = "UIRoot/MapTileOperateUI(Clone)/";
-
-        static string Lang(string key) { return (DataManager.getData("LoadPBData") as PBData).getLanguage(key); }
-
-        static string Text(GameSession s, string path) { return s.Player.Find(path).GetComponent<Text>().text; }
-
-        static PlayerState Me(GameSession s)
-        {
-            return s.Server.World.GetPlayer(((DataManager.getData(DataManager.localStorageDataName) as StorageData).BinEncoding as GameData).sessionKey);
-        }
 
         /// <summary>A new player whose map was saved at (x, y); the server's first player lives at 300,300.</summary>
         internal static GameSession Start(int x, int y, Action<ServerSettings> configure = null)

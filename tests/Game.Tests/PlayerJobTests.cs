@@ -12,6 +12,8 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
+using static Game.Tests.GameSession;
+
 namespace Game.Tests
 {
     /// <summary>J8-J14 (mail, bag, shop, player and rename, week reward, daily tasks, VIP) as the player runs them, then the rules beneath.</summary>
@@ -22,15 +24,6 @@ namespace Game.Tests
         const string BagRows = "UIRoot/BagUI(Clone)/itemList/scrollRect/content";
         const string TaskRows = "UIRoot/DailyTaskUI(Clone)/taskList/scrollRect/content";
         const string Page = "UIRoot/ShopUI(Clone)/page/";
-
-        static string Lang(string key) { return (DataManager.getData("LoadPBData") as PBData).getLanguage(key); }
-
-        static string Text(GameSession s, string path) { return s.Player.Find(path).GetComponent<Text>().text; }
-
-        static PlayerState Me(GameSession s)
-        {
-            return s.Server.World.GetPlayer(((DataManager.getData(DataManager.localStorageDataName) as StorageData).BinEncoding as GameData).sessionKey);
-        }
 
         /// <summary>The visible row of a list that shows the text (list copies all share one name).</summary>
         static GameObject Row(GameSession s, string content, string text)

@@ -16,28 +16,20 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
+using static Game.Tests.GameSession;
+
 namespace Game.Tests
 {
     /// <summary>J1 and J21-J23: the start-up as the player runs it against the server stand-in.</summary>
     public class StartupTests
     {
-        static string Lang(string key)
-        {
-            return (DataManager.getData("LoadPBData") as PBData).getLanguage(key);
-        }
-
-        static string PlayerKey(GameSession s)
-        {
-            return ((DataManager.getData(DataManager.localStorageDataName) as StorageData).BinEncoding as GameData).sessionKey;
-        }
-
         [Fact]
         public void StartUpReachesTheMainScreenWithTheServersValues()
         {
             using (GameSession s = new GameSession())
             {
                 s.EnterGame();
-                Player p = s.Server.World.GetPlayer(PlayerKey(s)).Info;
+                Player p = s.Server.World.GetPlayer(SessionKey()).Info;
 
                 Assert.Null(s.Player.Find("InitUI"));
                 Assert.Equal("LV:" + p.Lv, s.Player.Find("UIRoot/MainUI(Clone)/headPanel/lvText").GetComponent<Text>().text);
@@ -62,7 +54,7 @@ namespace Game.Tests
                 using (GameSession first = new GameSession(saveFolder: folder, server: server))
                 {
                     first.EnterGame();
-                    key = PlayerKey(first);
+                    key = SessionKey();
                     DataManager.gd.langKey = "en";
                     DataManager.sd.save();
                     bundleTime = File.GetLastWriteTimeUtc(Path.Combine(folder, "persistent", "bundles", "ui.bundle"));
@@ -70,7 +62,7 @@ namespace Game.Tests
                 using (GameSession second = new GameSession(saveFolder: folder, server: server))
                 {
                     second.EnterGame();
-                    Assert.Equal(key, PlayerKey(second));
+                    Assert.Equal(key, SessionKey());
                     Assert.Equal(bundleTime, File.GetLastWriteTimeUtc(Path.Combine(folder, "persistent", "bundles", "ui.bundle")));
                     Assert.Equal("en", DataManager.langKey);
                     Assert.Equal("Gold:" + server.World.GetPlayer(key).Info.Gold, second.Player.Find("UIRoot/MainUI(Clone)/resPanel/soldierText").GetComponent<Text>().text);
