@@ -30,6 +30,11 @@ public class AttackObject_1002 : MonoBehaviour
         time = 0;
         isRun = true;
         transform.position = startPos;
+        // A target gone before the first frame is dropped by Update.
+        if (enemy == null)
+        {
+            return;
+        }
 
         Vector3 dir = (enemy.transform.position + hitPos) - transform.position;
         dir = dir.normalized;
