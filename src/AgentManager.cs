@@ -116,6 +116,9 @@ public class AgentManager : MonoBehaviour
 
         // Battle time starts after the flags and the first enemies are spawned.
         startFightTime = Time.realtimeSinceStartup;
+
+        GameLib.View.UIManager.openUI(GameLogic.UI.UIName.battleArmyListUI);
+        GameLib.Event.EventCenter.dispatchEvent("battleArmyListUI_data", m_selfArmy);
     }
 
     /// <summary>
@@ -312,5 +315,8 @@ public class AgentManager : MonoBehaviour
                 }
             }
         }
+
+        GameLib.View.UIManager.openUI(GameLogic.UI.UIName.battleFinishResultUI);
+        GameLib.Event.EventCenter.dispatchEvent("battleFinishResultUI_result", winnerTeam);
     }
 }

@@ -24,13 +24,19 @@ public class BattleFinishResultUI : UIView {
 		EventCenter.removeListener ("battleFinishResultUI_result", resultFun);
 		closeBtn.onClick.RemoveListener (closeFun);
 	}
+	/// <summary>
+	/// data is the winner: 1 own side, 2 the enemy.
+	/// </summary>
 	void resultFun (string eventName, object data) {
+		result = (int)data;
+		langChangeFun (null, null);
 	}
 	/// <summary>
 	/// Called from Start and on every language change, so the texts follow the current language.
 	/// </summary>
 	public override void langChangeFun (string eventName, object arg1) {
 		HeaderText.text = this.GetLang ("battleFinishResultUI_HeaderText");
+		resultText.text = this.GetLang ("battleFinishResultUI_result" + result);
 		closeBtnText.text = this.GetLang ("battleFinishResultUI_btnText");
 	}
 	void closeFun () {

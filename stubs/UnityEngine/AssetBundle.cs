@@ -5,7 +5,8 @@
 // carrying the field's type, recursively. "asset/path.prefab#field.sub = ClassName" or
 // "= 9 x ClassName" says what to build where the field's type alone does not tell, "= value" sets
 // a plain field, "=" with nothing leaves a field empty (a link the game sets at run time), and
-// "#field.sizeDelta = W, H" gives the child built for the field that size (a fixed-size rectangle);
+// "#field.sizeDelta = W, H" gives the child built for the field that size (a fixed-size rectangle),
+// "#field.anchoredPosition = X, Y" puts it at that point;
 // toggles whose "#field.group" lines name the same group share one ToggleGroup on the view's root.
 using System;
 using System.Collections;
@@ -229,6 +230,12 @@ namespace UnityEngine
                 }
             }
 
+            static Vector2 Vec2(string xy)
+            {
+                string[] v = xy.Split(',');
+                return new Vector2(float.Parse(v[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(v[1], System.Globalization.CultureInfo.InvariantCulture));
+            }
+
             static string ParseCount(string hint, out int count)
             {
                 count = 1;
@@ -261,8 +268,9 @@ namespace UnityEngine
                 if (isComponent && (concrete.IsAbstract || concrete.IsInterface)) return null;
                 GameObject child = NewPart(name);
                 RectTransform rt = (RectTransform)child.transform;
-                string size = m_Bundle.Hint(m_Key, path + ".sizeDelta");
-                if (size != null) rt.sizeDelta = new Vector2(float.Parse(size.Split(',')[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(size.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture));
+                string size = m_Bundle.Hint(m_Key, path + ".sizeDelta"), place = m_Bundle.Hint(m_Key, path + ".anchoredPosition");
+                if (size != null) rt.sizeDelta = Vec2(size);
+                if (place != null) rt.anchoredPosition = Vec2(place);
                 rt.m_Parent = owner.transform;
                 owner.transform.m_Children.Add(rt);
                 List<Component> added = new List<Component>();

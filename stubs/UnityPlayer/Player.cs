@@ -188,7 +188,8 @@ namespace UnityPlayer
             else
             {
                 int index = dropdown.options.FindIndex(o => o.text == value);
-                dropdown.value = index >= 0 ? index : int.Parse(value);
+                if (index < 0 && !int.TryParse(value, out index)) return "no option " + value + " at " + path;
+                dropdown.value = index;
             }
             return null;
         }
@@ -256,7 +257,45 @@ namespace UnityPlayer
             return sb.ToString();
         }
 
-        /// <summary>The sprites drawn in the world (outside the Canvas): where, which frame, and bars' fill.</summary>
+        /// <summary>
+        /// A line effect's strokes as its mesh draws them, each point in order with the sibling
+        /// standing there (a pad's dot): "line btns[2] (100, 100) > btns[4] (0, 0) | ...".
+        /// </summary>
+        static string Lines(LineMeshEffect e)
+        {
+            Mesh m = e.graphic == null ? null : e.graphic.mesh;
+            if (m == null || m.vertices.Length < 4) return null;
+            List<string> strokes = new List<string>();
+            string stroke = null;
+            Vector2 last = Vector2.zero;
+            // Each segment is a quad: its start halfway between corners 0 and 3, its end between 1 and 2.
+            for (int i = 0; i + 3 < m.vertices.Length; i += 4)
+            {
+                Vector2 a = (m.vertices[i] + m.vertices[i + 3]) / 2, b = (m.vertices[i + 1] + m.vertices[i + 2]) / 2;
+                if (stroke == null || (a - last).magnitude > 0.5f)
+                {
+                    if (stroke != null) strokes.Add(stroke);
+                    stroke = DotAt(e.transform, a);
+                }
+                if ((b - a).magnitude > 0.5f) stroke += " > " + DotAt(e.transform, b);
+                last = b;
+            }
+            strokes.Add(stroke);
+            return "line " + string.Join(" | ", strokes);
+        }
+
+        static string DotAt(Transform line, Vector2 p)
+        {
+            string at = string.Format(CultureInfo.InvariantCulture, "({0:0}, {1:0})", p.x, p.y);
+            foreach (Transform t in line.parent)
+            {
+                RectTransform rt = t as RectTransform;
+                if (rt != null && t != line && (rt.anchoredPosition - p).magnitude < 0.5f) return t.name + " " + at;
+            }
+            return at;
+        }
+
+        /// <summary>The sprites drawn in the world (outside the Canvas): where, which frame, and bars' fill; the march arrows' ends.</summary>
         static void World(StringBuilder sb)
         {
             bool first = true;
@@ -280,6 +319,15 @@ namespace UnityPlayer
                     if (r.sharedMaterial != null && r.sharedMaterial.HasProperty("_progress"))
                         line += string.Format(CultureInfo.InvariantCulture, " bar {0:0.00}", r.sharedMaterial.GetFloat("_progress"));
                     sb.AppendLine(line);
+                }
+                foreach (MapArrowLine arrow in root.GetComponentsInChildren<MapArrowLine>())
+                {
+                    Vector3[] v = arrow.mesh.vertices;
+                    if (v.Length < 4) continue;
+                    if (first) { sb.AppendLine("[world]"); first = false; }
+                    Vector2 a = arrow.transform.position + (v[0] + v[3]) / 2, b = arrow.transform.position + (v[1] + v[2]) / 2;
+                    GameLogic.Net.Protocol.Point ta = GameLogic.Map.MapUtil.posToMapTilePos(a.x, a.y), tb = GameLogic.Map.MapUtil.posToMapTilePos(b.x, b.y);
+                    sb.AppendLine(string.Format(CultureInfo.InvariantCulture, "  {0} arrow ({1:0.0}, {2:0.0}) > ({3:0.0}, {4:0.0}), tile {5},{6} > {7},{8}", arrow.name, a.x, a.y, b.x, b.y, ta.X, ta.Y, tb.X, tb.Y));
                 }
             }
         }
@@ -329,6 +377,7 @@ namespace UnityPlayer
                 Dropdown d = (Dropdown)c;
                 return "dropdown " + d.value + " [" + string.Join(", ", d.options.ConvertAll(o => o.text)) + "]";
             }
+            if (c is LineMeshEffect) return Lines((LineMeshEffect)c);
             if (c is IUIProgressBar) return string.Format(CultureInfo.InvariantCulture, "bar {0:0.00}", ((IUIProgressBar)c).fillAmount);
             if (c is IPointerClickHandler || c is IPointerDownHandler || c is IPointerEnterHandler) return "clickable";
             return null;

@@ -14,10 +14,15 @@ namespace Game.Tests
         [Fact]
         public void BothSidesSpawnFightAndTheBattleEndsWhenAFlagFalls()
         {
+            const string Rows = "UIRoot/BattleArmyListUI(Clone)/soldierList/scrollRect/content/template(Clone)";
             using (GameSession s = new GameSession(scene: "test1"))
             {
                 s.RunUntil(() => GameControl.battleMap != null && Agents().Length == 2, "the battle map and both flags");
-                for (int i = 0; i < 3; i++) s.Click("gui[" + i + "]");
+                // The army list shows the own soldiers; a row sends its soldier, as the scene's buttons do.
+                s.Run(0.1f);
+                Assert.Equal(new[] { 1001, 1002, 1003 }, new[] { "", "[1]", "[2]" }.Select(r => s.Player.Find(Rows + r).GetComponent<BattleArmyListItem>().soldier.Id));
+                s.Click(Rows + "[2]");
+                for (int i = 0; i < 2; i++) s.Click("gui[" + i + "]");
                 s.RunUntil(() => Agents().Count(a => a.selfTeam == Team.self && !(a is FlagAgent)) == 3, "three own units");
                 SoldierAgent own = Agents().OfType<SoldierAgent>().First(a => a.selfTeam == Team.self && a.id == 1001);
                 Assert.Equal(own.soldierInfo.BaseHp, own.maxHp);
@@ -33,6 +38,12 @@ namespace Game.Tests
                 s.RunUntil(() => Agents().OfType<FlagAgent>().Count() < 2, "a flag to fall", 60);
                 s.Run(0.2f);
                 Assert.All(Agents(), a => Assert.Equal(AgentStatus.idle, a.status));
+                // The standing flag's side won (1 own, 2 the enemy); the result's close closes the army list too.
+                int winner = Agents().OfType<FlagAgent>().Single().selfTeam == Team.self ? 1 : 2;
+                Assert.Equal(GameSession.Lang("battleFinishResultUI_result" + winner), GameSession.Text(s, "UIRoot/BattleFinishResultUI(Clone)/resultText"));
+                s.Click("UIRoot/BattleFinishResultUI(Clone)/closeBtn");
+                Assert.Null(GameSession.UI("battleArmyListUI"));
+                Assert.Null(GameSession.UI("battleFinishResultUI"));
                 Assert.Empty(EngineLoop.Errors);
             }
         }

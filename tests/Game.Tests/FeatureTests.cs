@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using GameLib.Audio;
 using GameLib.Data;
 using GameLib.Utils;
@@ -66,6 +67,21 @@ namespace Game.Tests
             foreach (char c in pattern) Assert.Null(s.Player.Pointer("enter", Boss + "attackPattern/btns[" + (c - '1') + "]"));
             Assert.Null(s.Player.Pointer("up", Boss + "attackPattern"));
             s.Run(0.1f);
+        }
+
+        /// <summary>The pattern the hint draws on the screen ("line atk9Btns[0] ... > ..."), its longest over one round of drawing.</summary>
+        static string Hint(GameSession s)
+        {
+            string longest = "";
+            for (int i = 0; i < 80; i++)
+            {
+                s.Run(1 / 6f);
+                Match line = Regex.Match(s.Player.Screen(), @"showAtk9Btn/lineEffect line .*");
+                string dots = "";
+                foreach (Match m in Regex.Matches(line.Value, @"atk9Btns\[(\d)\]")) dots += (char)(m.Groups[1].Value[0] + 1);
+                if (dots.Length > longest.Length) longest = dots;
+            }
+            return longest;
         }
 
         [Fact]
@@ -202,7 +218,7 @@ namespace Game.Tests
                 s.Run(0.5f);
                 Assert.Equal(1000000uL, s.Server.World.Boss.Hp);
 
-                Trace(s, id);
+                Trace(s, Hint(s));
                 s.Click(Boss + "atkBtn");
                 s.RunUntil(() => s.Server.World.Boss.Hp < 1000000 && Text(s, Boss + "bossHpText") != "1000000/1000000", "the strike");
                 ulong damage = 1000000 - s.Server.World.Boss.Hp;

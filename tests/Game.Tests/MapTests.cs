@@ -21,11 +21,12 @@ namespace Game.Tests
     {
         const string Menu = "UIRoot/MapTileOperateUI(Clone)/";
 
-        /// <summary>A new player whose map was saved at (x, y); the server's first player lives at 300,300.</summary>
-        internal static GameSession Start(int x, int y, Action<ServerSettings> configure = null)
+        /// <summary>A new player whose map was saved at (x, y); the server's first player lives at 300,300 (seed changes it before the game enters).</summary>
+        internal static GameSession Start(int x, int y, Action<ServerSettings> configure = null, Action<World, PlayerState> seed = null)
         {
             GameSession s = new GameSession(configure);
             s.RunUntil(() => GameSession.UI("announcementUI") != null, "the announcement");
+            if (seed != null) lock (s.Server.World.Sync) seed(s.Server.World, Me(s));
             DataManager.gd.posX = x;
             DataManager.gd.posY = y;
             s.EnterGame();
@@ -86,7 +87,7 @@ namespace Game.Tests
                 Army march = PlayerControl.getMoveArmys()[0];
                 Assert.Equal(new[] { 15, 10 }, march.Soldiers.Select(x => x.Num));
                 Assert.Equal(new Point { X = 301, Y = 300 }, march.EndPos);
-                Assert.NotNull(GameObject.Find("MapArrowLine"));
+                Assert.Contains("tile 300,300 > 301,300", s.Player.Screen());
                 Assert.NotNull(GameObject.Find("MapSoldierRun"));
 
                 s.Click("UIRoot/MainUI(Clone)/armyMoveBtn/btn");
@@ -101,6 +102,45 @@ namespace Game.Tests
                 Assert.Null(GameObject.Find("MapSoldierRun"));
                 Assert.False(s.Player.Find(March + "btn").activeInHierarchy);
                 Assert.Equal(200u - World.SpeedUpDiamonds, Me(s).Info.Diamond);
+            }
+        }
+
+        [Fact]
+        public void EveryArmyListShowsAllFourArmiesAndTheFourthMarches()
+        {
+            const string Armies = "UIRoot/MoveArmyUI(Clone)/tileList/scrollRect/content/template(Clone)";
+            using (GameSession s = Start(300, 300, settings => settings.MarchSecondsPerTile = 600, (w, me) =>
+            {
+                // Two more standing armies and three marches under way (level 30: eight armies).
+                me.Info.Lv = 30;
+                me.Armies.Add(w.NewArmy(298, 300, 1001, 1, 10));
+                me.Armies.Add(w.NewArmy(304, 300, 1001, 1, 10));
+                for (int i = 0; i < 3; i++)
+                {
+                    Army a = w.NewArmy(300, 302 + i, 1001, 1, 5);
+                    a.Status = 1;
+                    a.StartPos = new Point { X = 300, Y = 300 };
+                    a.EndPos = a.Pos;
+                    a.StartMoveTimestamp = w.Now;
+                    a.EndMoveTimestamp = w.Now + 3600;
+                    me.Armies.Add(a);
+                }
+            }))
+            {
+                s.Click("UIRoot/MainUI(Clone)/tileBtn/btn");
+                s.RunUntil(() => s.Player.Find("UIRoot/SpaceUI(Clone)/tileList/scrollRect/content/template(Clone)[3]") != null, "four territories");
+                s.Click("UIRoot/SpaceUI(Clone)/closeBtn");
+
+                TapTile(s, 301, 300);
+                s.Click(Menu + "moveArmyBtn");
+                Assert.StartsWith("(304:300)", Text(s, Armies + "[3]/posText"));
+                s.Click(Armies + "[3]");
+                s.Set("UIRoot/MoveArmyUI(Clone)/soldierList/scrollRect/content/template(Clone)/numBar", "1");
+                s.Click("UIRoot/MoveArmyUI(Clone)/okBtn");
+                s.RunUntil(() => PlayerControl.getMoveArmys().Exists(a => a.StartPos.X == 304), "the fourth army's march");
+
+                s.Click("UIRoot/MainUI(Clone)/armyMoveBtn/btn");
+                Assert.True(s.Player.Find("UIRoot/ArmyMoveListUI(Clone)/armyMoveList/scrollRect/content/template(Clone)[3]/srcPosText").activeInHierarchy);
             }
         }
 
