@@ -28,7 +28,8 @@ public partial class World
     // attack scaled by morale: 50% at 0, 100% at 100, 150% at 200) against the target's monsters
     // or army. Each round every living stack, fastest first, hits the first two living enemy
     // stacks: alive * max(1, attack - defence/2), split between them. Up to 5 rounds; a win
-    // needs every enemy stack dead.
+    // needs every enemy stack dead. Both tiles are pushed, not the resources: the client adds
+    // the gold itself after the replay.
     GameMsg Fight(PlayerState p, CsFightRequest c)
     {
         Army mine = c.DestPost == null ? null : OwnArmyAt(p, c.SrcPos);
@@ -124,6 +125,7 @@ public partial class World
         string report = p.Info.Name + "," + c.DestPost.X + "_" + c.DestPost.Y + ",";
         AddMail(p, 2, "fightMail_title", report + (win ? "won" : "lost") + " - " + kills + " killed / " + lost + " lost", 0, null);
         if (!monster && !foe.IsBot) AddMail(foe, 2, "fightMail_title", report + (win ? "lost" : "won") + " - " + lost + " killed / " + kills + " lost", 0, null);
+        PushChanges(p, false, c.SrcPos, c.DestPost);
         return new GameMsg { ScFightRequest = s };
     }
 

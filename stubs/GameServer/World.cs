@@ -267,6 +267,16 @@ public partial class World
         return t;
     }
 
+    // Pushes to the player these tiles (ScGetMapTiles) and, with res, its resources first
+    // (ScUpdateRes): the client takes both unasked, so it shows what a handler changed at once.
+    void PushChanges(PlayerState p, bool res, params Point[] tiles)
+    {
+        if (res) Outbox.Add(new KeyValuePair<string, GameMsg>(p.Key, new GameMsg { MsgType = GameMsgType.ScUpdateResType, ScUpdateRes = new ScUpdateRes { Res = BagOf(p.Info) } }));
+        GameMsg m = new GameMsg { MsgType = GameMsgType.ScGetMapTilesType, ScGetMapTiles = new ScGetMapTiles { MapData = new Map() } };
+        foreach (Point q in tiles) m.ScGetMapTiles.MapData.TileList.Add(TileAt(q.X, q.Y));
+        Outbox.Add(new KeyValuePair<string, GameMsg>(p.Key, m));
+    }
+
     // --- time passing
     // Ended marches arrive; a boss battle past its window is finished (pushes to Outbox).
     public void Update()
@@ -279,13 +289,15 @@ public partial class World
     }
 
     // A march ends: it joins an own army standing there, or stands alone; if someone
-    // else's army took the tile meanwhile it goes back to its start. True if it merged.
+    // else's army took the tile meanwhile it goes back to its start. The tile it stands on is
+    // pushed to the player. True if it merged.
     bool Arrive(PlayerState p, Army a)
     {
         Army there = ArmyAt(a.EndPos.X, a.EndPos.Y, out PlayerState owner);
-        if (there != null && owner == p) { MergeSoldiers(there, a.Soldiers); p.Armies.Remove(a); return true; }
+        if (there != null && owner == p) { MergeSoldiers(there, a.Soldiers); p.Armies.Remove(a); PushChanges(p, false, a.EndPos); return true; }
         a.Status = 0;
         a.Pos = (there != null ? a.StartPos : a.EndPos).Clone();
+        PushChanges(p, false, a.Pos);
         return false;
     }
 

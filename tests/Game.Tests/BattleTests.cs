@@ -69,6 +69,7 @@ namespace Game.Tests
                 Assert.Equal(me.Info.Gold, PlayerControl.getGold());
                 Assert.Equal(me.Info.Exp, PlayerControl.getExp());
                 Assert.Equal(8, DailyTaskManager.current.getTaskDataNum(DailyTaskType.KillMonsters));
+                Assert.Equal(MapTileType.None, MapControl.getTile(301, 304).TileType);   // pushed: no monsters left to attack
 
                 s.Click(Result + "okBtn");
                 Assert.Null(GameSession.UI("battleSceneUI"));

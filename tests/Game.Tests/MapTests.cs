@@ -98,6 +98,7 @@ namespace Game.Tests
                 s.RunUntil(() => PlayerControl.getMoveArmys().Count == 0, "the march sped up to its end");
                 s.Run(0.1f);
                 Assert.Contains(PlayerControl.getArmys(), a => a.Pos.X == 301 && a.Pos.Y == 300);
+                Assert.Equal(25, MapControl.getTile(301, 300).Armys?.Armys.Soldiers.Sum(x => x.Num));   // the pushed tile, not at the march's old end
                 Assert.Null(GameObject.Find("MapArrowLine"));
                 Assert.Null(GameObject.Find("MapSoldierRun"));
                 Assert.False(s.Player.Find(March + "btn").activeInHierarchy);
@@ -171,6 +172,15 @@ namespace Game.Tests
                 Assert.Equal(Me(s).Info.Food, PlayerControl.getFood());
                 Assert.Null(GameObject.Find("mapView/MapResStatus"));
                 Assert.Equal(ArmyStatus.Move, PlayerControl.getArmy(302, 300).Status);
+
+                s.Click("UIRoot/ShowRewardUI(Clone)/okBtn");
+                TapTile(s, 302, 300);   // one hour paid with diamonds: done at once, the diamonds pushed
+                s.Click(Menu + "collectResBtn");
+                s.Set("UIRoot/CollectResUI(Clone)/costDiamondBtn", "on");
+                s.Click("UIRoot/CollectResUI(Clone)/statsBtn");
+                s.RunUntil(() => GameSession.UI("showRewardUI") != null, "the diamond collect's reward");
+                s.Run(0.2f);
+                Assert.Equal(200u - World.CollectDiamondsPerHour, PlayerControl.getDiamond());
             }
         }
 
@@ -189,6 +199,7 @@ namespace Game.Tests
                 s.RunUntil(() => PlayerControl.getGold() == 1100, "the cost taken");
                 s.RunUntil(() => PlayerControl.getArmy(300, 300).Soldiers[0].Num == 130, "the soldiers added");
                 Assert.Equal(new[] { 130, 70 }, PlayerControl.getArmy(300, 300).Soldiers.Select(x => x.Num));
+                Assert.Equal(200, MapControl.getTile(300, 300).Armys.Armys.Soldiers.Sum(x => x.Num));   // the pushed tile
                 Assert.Equal(new uint[] { 4000, 2600, 4000 }, new[] { PlayerControl.getFood(), PlayerControl.getIronOre(), PlayerControl.getWood() });
                 Assert.Equal(Lang("gold") + ":1100", Text(s, "UIRoot/MainUI(Clone)/resPanel/soldierText"));
                 Assert.Equal(1100u, Me(s).Info.Gold);
