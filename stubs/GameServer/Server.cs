@@ -115,11 +115,18 @@ public class Server
         foreach (Connection c in to) c.Send(msg);
     }
 
+    // Held from a message's handling until its reply is sent, so a tick never sends the pushes
+    // a handler queued before that handler's reply.
+    readonly object sending = new object();
+
     void FlushOutbox()
     {
         List<KeyValuePair<string, GameMsg>> out1;
-        lock (World.Sync) { out1 = new List<KeyValuePair<string, GameMsg>>(World.Outbox); World.Outbox.Clear(); }
-        foreach (KeyValuePair<string, GameMsg> kv in out1) Push(kv.Key, kv.Value);
+        lock (sending)
+        {
+            lock (World.Sync) { out1 = new List<KeyValuePair<string, GameMsg>>(World.Outbox); World.Outbox.Clear(); }
+            foreach (KeyValuePair<string, GameMsg> kv in out1) Push(kv.Key, kv.Value);
+        }
     }
 
     // Every second: time passes in the world (pushes follow), and ScBroadcast goes to
@@ -264,11 +271,14 @@ public class Server
         GameMsg msg;
         try { msg = GameMsg.Parser.ParseFrom(body); }
         catch (Exception) { Log("undecodable message of " + body.Length + " bytes"); return; }
-        GameMsg reply = World.Handle(msg);
-        if (reply.ErrorCode != ErrorCode.LoginError) c.SessionKey = msg.SessionKey;
-        if (msg.MsgType == GameMsgType.CsEnterGameServerType) c.NextBroadcast = World.Now + Settings.BroadcastFirstSeconds;
-        Log(msg.MsgType + " -> " + reply.MsgType + (reply.ErrorCode != 0 ? " " + reply.ErrorCode : ""));
-        c.Send(reply);
-        FlushOutbox();
+        lock (sending)
+        {
+            GameMsg reply = World.Handle(msg);
+            if (reply.ErrorCode != ErrorCode.LoginError) c.SessionKey = msg.SessionKey;
+            if (msg.MsgType == GameMsgType.CsEnterGameServerType) c.NextBroadcast = World.Now + Settings.BroadcastFirstSeconds;
+            Log(msg.MsgType + " -> " + reply.MsgType + (reply.ErrorCode != 0 ? " " + reply.ErrorCode : ""));
+            c.Send(reply);
+            FlushOutbox();
+        }
     }
 }
