@@ -268,10 +268,10 @@ namespace UnityPlayer
             List<string> strokes = new List<string>();
             string stroke = null;
             Vector2 last = Vector2.zero;
-            // Each segment is a quad: its start halfway between corners 0 and 3, its end between 1 and 2.
             for (int i = 0; i + 3 < m.vertices.Length; i += 4)
             {
-                Vector2 a = (m.vertices[i] + m.vertices[i + 3]) / 2, b = (m.vertices[i + 1] + m.vertices[i + 2]) / 2;
+                Vector2 a, b;
+                Segment(m.vertices, i, out a, out b);
                 if (stroke == null || (a - last).magnitude > 0.5f)
                 {
                     if (stroke != null) strokes.Add(stroke);
@@ -282,6 +282,13 @@ namespace UnityPlayer
             }
             strokes.Add(stroke);
             return "line " + string.Join(" | ", strokes);
+        }
+
+        /// <summary>The ends of the segment drawn as the quad at corner i: its start halfway between corners 0 and 3, its end between 1 and 2.</summary>
+        static void Segment(Vector3[] v, int i, out Vector2 start, out Vector2 end)
+        {
+            start = (v[i] + v[i + 3]) / 2;
+            end = (v[i + 1] + v[i + 2]) / 2;
         }
 
         static string DotAt(Transform line, Vector2 p)
@@ -325,7 +332,10 @@ namespace UnityPlayer
                     Vector3[] v = arrow.mesh.vertices;
                     if (v.Length < 4) continue;
                     if (first) { sb.AppendLine("[world]"); first = false; }
-                    Vector2 a = arrow.transform.position + (v[0] + v[3]) / 2, b = arrow.transform.position + (v[1] + v[2]) / 2;
+                    Vector2 a, b;
+                    Segment(v, 0, out a, out b);
+                    a += (Vector2)arrow.transform.position;
+                    b += (Vector2)arrow.transform.position;
                     GameLogic.Net.Protocol.Point ta = GameLogic.Map.MapUtil.posToMapTilePos(a.x, a.y), tb = GameLogic.Map.MapUtil.posToMapTilePos(b.x, b.y);
                     sb.AppendLine(string.Format(CultureInfo.InvariantCulture, "  {0} arrow ({1:0.0}, {2:0.0}) > ({3:0.0}, {4:0.0}), tile {5},{6} > {7},{8}", arrow.name, a.x, a.y, b.x, b.y, ta.X, ta.Y, tb.X, tb.Y));
                 }
