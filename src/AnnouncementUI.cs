@@ -55,6 +55,7 @@ public class AnnouncementUI : UIView{
 			Debug.Log(www.isDone);
 			Debug.Log(www.error);
 			Debug.Log("加载游戏公告错误:" + www.error);
+			www.Dispose();
 			yield break;
 		}
 		showText.text = www.text;

@@ -82,6 +82,11 @@ public class AttackPattern : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
 
 	private void checkDamage(int index)
 	{
+		// Dots are recorded only during a press; a pointer passing over them without one is not.
+		if (!down)
+		{
+			return;
+		}
 		string text = index.ToString();
 		// Consecutive repeats of the same dot are dropped, so "1123" is recorded as "123". Only
 		// the last character is compared, which matches the index only for single-digit indices.

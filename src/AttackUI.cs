@@ -51,8 +51,8 @@ public class AttackUI: UIView
     
     void okFun()
     {
-        // No request is sent without a chosen army, and the screen stays open.
-        if (selectArmy == null)
+        // No request is sent without a chosen army and target point, and the screen stays open.
+        if (selectArmy == null || destPoint == null)
         {
             Debug.Log("不选择军队怎么攻击");
             return;
@@ -78,9 +78,15 @@ public class AttackUI: UIView
         {
             armyPosText.text = this.GetLang("armyPoint")+":" + selectArmy.Pos.X + "_" + selectArmy.Pos.Y;
         }
-        // destPoint is only set by the chooseAttackPos event; if none has arrived yet it is null
-        // here.
-        destPosText.text =this.GetLang("destPoint")+ ":" + destPoint.X + "_" + destPoint.Y;
+        // destPoint is only set by the chooseAttackPos event; until one arrives only the label shows.
+        if (destPoint == null)
+        {
+            destPosText.text = this.GetLang("destPoint")+":";
+        }
+        else
+        {
+            destPosText.text =this.GetLang("destPoint")+ ":" + destPoint.X + "_" + destPoint.Y;
+        }
     }
 
     private Point destPoint;

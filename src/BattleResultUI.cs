@@ -106,6 +106,12 @@ public class BattleResultUI : MonoBehaviour {
 				SteelText.text = rewardData.res.Steel.ToString();
 			}
 		}
+		// Item cells from an earlier call are removed first; the template stays.
+		for (int i = itemParent.childCount - 1; i >= 0; i--) {
+			if (itemParent.GetChild (i) != itemTemp.transform) {
+				Destroy (itemParent.GetChild (i).gameObject);
+			}
+		}
 		if (rewardData.items != null) {
 			for (int i = 0; i < rewardData.items.Count; i++) {
 				// Each item clones the hidden template, so the clone must be activated. SetParent

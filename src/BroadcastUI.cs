@@ -90,9 +90,9 @@ public class BroadcastUI : MonoBehaviour {
 			return;
 		}
 		time+=Time.deltaTime;
-		// Steps the banner every 0.03 s by speed units, carrying over leftover time so the pace
-		// does not depend on frame rate.
-		if (time >= 0.03f) {
+		// Steps the banner every 0.03 s by speed units, as many steps as the frame's time holds and
+		// carrying over leftover time, so the pace does not depend on frame rate.
+		while (time >= 0.03f) {
 			time-=0.03f;
 			Vector2 pos = showText.rectTransform.anchoredPosition;
 			pos.x -=speed;

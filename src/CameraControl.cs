@@ -183,8 +183,9 @@ public class CameraControl : MonoBehaviour
 
     void tapClick(TapGestureRecognizer gesture)
     {
-        // A tap stops any movement before picking the tile under the finger.
-        if (isSwipe)
+        // A tap stops any movement, a swipe or the glide after it, before picking the tile under
+        // the finger.
+        if (isSwipe || autoScrollVelocity.magnitude > 0)
         {
             isSwipe = false;
             autoScrollVelocity = Vector3.zero;

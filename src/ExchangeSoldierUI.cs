@@ -53,9 +53,12 @@ public class ExchangeSoldierUI:UIView {
 
     void OnDestroy()
     {
-        // exchangeList is only created by cityPosFun, so this throws if the dialog closes before a
-        // city position arrives.
-        exchangeList.Clear();
+        // exchangeList is only created by cityPosFun, so it is unset if the dialog closes before a
+        // city position arrives or the tile holds no city.
+        if (exchangeList != null)
+        {
+            exchangeList.Clear();
+        }
 		exchangeBtn.onClick.RemoveListener (exchangeFun);
 		closeBtn.onClick.RemoveListener (closeFun);
         EventCenter.removeListener("exchangeSoldier_cityPos", cityPosFun);
@@ -199,28 +202,28 @@ public class ExchangeSoldierUI:UIView {
 			// current count.
 			return maxNum+(uint)itemData.data.Num;
 		}
-		// Remaining gold divided by the unit gold cost; with the unsigned fields, spending above
-		// the held amount would wrap rather than go negative.
-		maxNum = (uint)Mathf.Min (maxNum, (PlayerControl.getGold () - this.goldNum) / (itemData.info.ProduceNeedGold * itemData.data.Lv));
+		// Remaining gold divided by the unit gold cost; spending above the held amount leaves
+		// nothing, as the unsigned fields would wrap rather than go negative.
+		maxNum = (uint)Mathf.Min (maxNum, remaining (PlayerControl.getGold (), this.goldNum) / (itemData.info.ProduceNeedGold * itemData.data.Lv));
 
         for (int i = 0; i < itemData.ResTypes.Count; i++)
         {
             switch (itemData.ResTypes[i])
             {
                 case ResType.Food:
-                    maxNum = (uint)Mathf.Min(maxNum, (PlayerControl.getFood() - this.foodNum) / itemData.resNum[i]);
+                    maxNum = (uint)Mathf.Min(maxNum, remaining(PlayerControl.getFood(), this.foodNum) / itemData.resNum[i]);
                     break;
                 case ResType.IronOre:
-                    maxNum = (uint)Mathf.Min(maxNum, (PlayerControl.getIronOre() - this.ironOreNum) / itemData.resNum[i]);
+                    maxNum = (uint)Mathf.Min(maxNum, remaining(PlayerControl.getIronOre(), this.ironOreNum) / itemData.resNum[i]);
                     break;
                 case ResType.Wood:
-                    maxNum = (uint)Mathf.Min(maxNum, (PlayerControl.getWood() - this.woodNum) / itemData.resNum[i]);
+                    maxNum = (uint)Mathf.Min(maxNum, remaining(PlayerControl.getWood(), this.woodNum) / itemData.resNum[i]);
                     break;
                 case ResType.Crystal:
-                    maxNum = (uint)Mathf.Min(maxNum, (PlayerControl.getCrystal() - this.crystalNum) / itemData.resNum[i]);
+                    maxNum = (uint)Mathf.Min(maxNum, remaining(PlayerControl.getCrystal(), this.crystalNum) / itemData.resNum[i]);
                     break;
                 case ResType.Steel:
-                    maxNum = (uint)Mathf.Min(maxNum, (PlayerControl.getSteel() - this.steelNum) / itemData.resNum[i]);
+                    maxNum = (uint)Mathf.Min(maxNum, remaining(PlayerControl.getSteel(), this.steelNum) / itemData.resNum[i]);
                     break;
                 default:
                     break;
@@ -231,6 +234,11 @@ public class ExchangeSoldierUI:UIView {
 		// slider's full range, e.g. 10 more affordable plus 4 chosen gives 14.
 		return maxNum+(uint)itemData.data.Num;
     }
+
+	private static uint remaining(uint held, uint spent)
+	{
+		return held > spent ? held - spent : 0;
+	}
 
 	public override void langChangeFun(string eventName,object arg1){
 		headerText.text = this.GetLang ("exchangeArmyUI_HeaderText");

@@ -65,9 +65,8 @@ public class MailContentUI: UIView{
 	}
 
 	private void setData(){
-		// Reads head before the null check, so this throws if the body arrives without a head.
-		Debug.Log(head.MailType);
 		if(head != null){
+			Debug.Log(head.MailType);
 			// Types 2 and 3 carry a language key as the title; the other types carry literal text.
 			if (head.MailType == 2 || head.MailType  == 3 ) {
 				tileText.text = this.GetLang(head.Title);
@@ -79,14 +78,15 @@ public class MailContentUI: UIView{
 
 		if(body != null){
 			PBData pd =  getConfigData("LoadPBData") as PBData;
-			if(head.MailType == 2){
+			// Without a head the content is shown as it came.
+			if(head != null && head.MailType == 2){
 				string s = body.Content;
 				// Battle mail content is a comma list whose first three fields fill the
 				// fightMail_content format.
 				string[] sArray = s.Split(new char[]{','});
 				contentText.text = string.Format(this.GetLang("fightMail_content"),sArray[0],sArray[1],sArray[2]);
 			}
-			else if(head.MailType == 3){
+			else if(head != null && head.MailType == 3){
 				string s = body.Content;
 				// Item mail: field 0 picks the language key suffix, field 1 is the item id, and
 				// field 2 is passed as the second format argument.
@@ -145,13 +145,13 @@ public class MailContentUI: UIView{
 		
 		if(body != null){
 			PBData pd =  getConfigData("LoadPBData") as PBData;
-			if(head.MailType == 2){
+			if(head != null && head.MailType == 2){
 				string s = body.Content;
 				string[] sArray = s.Split(new char[]{','});
 
 				contentText.text = string.Format(this.GetLang("fightMail_content"),sArray[0],sArray[1],sArray[2]);
 			}
-			else if(head.MailType == 3){
+			else if(head != null && head.MailType == 3){
 				string s = body.Content;
 				string[] sArray = s.Split(new char[]{','});
 				int itemId = Convert.ToInt32(sArray[1]);

@@ -23,10 +23,10 @@ public class MailHeadItem : UIListItem,IPointerClickHandler {
 	public override void SetData<T>(T data){
 		headData = data as MailHead;
 		pb = DataManager.getData("LoadPBData") as PBData;
-		// ExpireTime counts seconds from the Unix epoch; the epoch is moved to local time first so
-		// the shown date is local.
-		DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-		DateTime dateTime = startTime.AddSeconds(headData.ExpireTime);
+		// ExpireTime counts seconds from the Unix epoch (UTC); the expiry is turned into local time
+		// with the offset in force at that date, so the shown date is local.
+		DateTime startTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+		DateTime dateTime = startTime.AddSeconds(headData.ExpireTime).ToLocalTime();
 		// Types 2 and 3 show a translated title, the same rule MailContentUI uses.
 		if(headData.MailType == 2){
 			headText.text = string.Format("{0} {1}",pb.getLanguage(headData.Title),dateTime.ToString("yyyy/MM/dd HH:mm:ss"));

@@ -25,6 +25,10 @@ public class MapArrowLine : MonoBehaviour {
 
     void OnDestroy() {
         GameLib.Event.EventCenter.removeListener("moveArmyCostDiamondFinish", moveArmyFinish);
+        // The mesh property made this line's own copy of the mesh; it goes with the line.
+        if (m_mesh != null) {
+            Destroy(m_mesh);
+        }
     }
 
     private void moveArmyFinish(string eventName, object data) {

@@ -14,7 +14,8 @@ public class MapSoldierRun :MonoBehaviour {
     public SpriteRenderer sr;
 
     void Start() {
-        sr.sprite = atlas.GetSprite("npc_maxinnjun_" + 0);
+        // The first frame already faces the direction given at spawn, named as in Update.
+        sr.sprite = atlas.GetSprite(dir == AniDir.right ? "npc_maxinnjun_" + 0 : "npc_maxinnjun_" + (int)dir + 0);
         _time = 0;
     }
 

@@ -53,8 +53,8 @@ public class ResTurntableUI : UIView
 
     void btn10Fun()
     {
-        // The check is strict, so a player holding exactly 10 diamonds is refused as well.
-        if (PlayerControl.getDiamond() <= 10)
+        // A player holding exactly 10 diamonds, the cost of a spin, may spin.
+        if (PlayerControl.getDiamond() < 10)
         {
             GameControl.showGamePrompt("NoDiamond");
             return;
@@ -71,8 +71,8 @@ public class ResTurntableUI : UIView
 
     void btn100Fun()
     {
-        // Same strict rule as the single spin: exactly 100 diamonds is refused.
-        if (PlayerControl.getDiamond() <= 100)
+        // Same rule as the single spin: exactly 100 diamonds covers ten spins.
+        if (PlayerControl.getDiamond() < 100)
         {
             GameControl.showGamePrompt("NoDiamond");
             return;

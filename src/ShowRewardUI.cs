@@ -165,10 +165,17 @@ public class ShowRewardUI : UIView {
             }
         }
 
+        // Item copies from an earlier call are removed first; the template stays.
+        for (int i = itemParent.childCount - 1; i >= 0; i--)
+        {
+            if (itemParent.GetChild(i) != itemTemp.transform)
+            {
+                Destroy(itemParent.GetChild(i).gameObject);
+            }
+        }
+
         if (show.items != null)
         {
-            // Item copies are added under itemParent and never cleared here, so a second call adds
-            // more rows beside the first ones.
             for (int i = 0; i < show.items.Count; i++)
             {
                 GameObject temp = GameObject.Instantiate(itemTemp.gameObject) as GameObject;

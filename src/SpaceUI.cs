@@ -18,6 +18,7 @@ public class SpaceUI : UIView
 
     public Text showText;
 
+    private List<MapTile> ts;
 
     void Awake()
     {
@@ -41,7 +42,7 @@ public class SpaceUI : UIView
     {
 
         List<Army> armys = PlayerControl.getArmys();
-        List<MapTile> ts = new List<MapTile>();
+        ts = new List<MapTile>();
         for (int i = 0; i < armys.Count; i++)
         {
             Point p = armys[i].Pos;
@@ -64,9 +65,8 @@ public class SpaceUI : UIView
     {
 
         List<Army> armys = PlayerControl.getArmys();
-        // Before the tiles arrive the count shown is the number of armies; a language change later
-        // shows that number again instead of the tile count.
-        showText.text = string.Format("{0}:{1}", this.GetLang("territory"), armys.Count);
+        // Before the tiles arrive the count shown is the number of armies; after, the tile count.
+        showText.text = string.Format("{0}:{1}", this.GetLang("territory"), ts == null ? armys.Count : ts.Count);
     }
 
     void closeFun()

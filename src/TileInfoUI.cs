@@ -58,12 +58,16 @@ public class TileInfoUI:UIView
          langChangeFun(null,null);
     }
     /// <summary>
-    /// Uses the tile stored by the last event, so a language change before any tile event reaches
-    /// this with tile still unset.
+    /// Uses the tile stored by the last event; a language change before any tile event only
+    /// changes the header.
     /// </summary>
     public override void langChangeFun (string eventName, object arg1)
     {
         headerText.text=this.GetLang ("tileInfoUI_headerText");
+        if(tile==null)
+        {
+            return;
+        }
         posText.text=string.Format(this.GetLang ("tileInfoUI_posText"),tile.Position.X,tile.Position.Y);
         // Language keys are built from the enum's integer value, for example "mapType_" followed
         // by the number. Renumbering MapTileType or TileBattleType breaks these lookups.

@@ -74,7 +74,7 @@ public class UIAnimation : MonoBehaviour
 
         time += Time.deltaTime;
 
-        // Subtracting keeps the overshoot. pingPong flips direction; once stops at the end.
+        // Subtracting keeps the overshoot. pingPong flips direction; once stops on its last frame.
         if (time > totalTime)
         {
             time -= totalTime;
@@ -85,6 +85,7 @@ public class UIAnimation : MonoBehaviour
             else if (playType == AnimationPlayType.once)
             {
                 isRun = false;
+                time = totalTime;
             }
         }
 
@@ -98,10 +99,10 @@ public class UIAnimation : MonoBehaviour
             percentage = time / totalTime;
         }
 
-        // For example, 10 sprites at 50% gives frame 5. An index equal to the length wraps to
-        // frame 0.
+        // For example, 10 sprites at 50% gives frame 5. An index equal to the length, at the very
+        // end, is the last frame.
         spriteIndex = (int)(percentage * sprites.Length);
-        spriteIndex = (spriteIndex >= sprites.Length) ? 0 : spriteIndex;
+        spriteIndex = (spriteIndex >= sprites.Length) ? sprites.Length - 1 : spriteIndex;
         image.sprite = sprites[spriteIndex];
         image.SetNativeSize();
     }

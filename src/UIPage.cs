@@ -66,10 +66,13 @@ public class UIPage : MonoBehaviour
     public void SetData<T>(object value)
     {
         m_Data = value as IList;
-        // Pages round up. For example, 23 entries over 10 slots is 2.3, giving 3 pages.
+        // Pages round up. For example, 23 entries over 10 slots is 2.3, giving 3 pages; an empty
+        // list still has its one page.
         float tmp = m_Data.Count / (float)itemList.Count;
         Debug.Log("tmp:"+tmp);
-        _totalPage = Mathf.CeilToInt(tmp);
+        _totalPage = Mathf.Max(1, Mathf.CeilToInt(tmp));
+        // The current page is clamped again, since the new data may have fewer pages.
+        currentPage = _currentPage;
         UpdateItem();
     }
 

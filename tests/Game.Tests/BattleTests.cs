@@ -78,6 +78,35 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheAttackWindowSendsNothingWithoutATargetPoint()
+        {
+            using (GameSession s = MapTests.Start(300, 300))
+            {
+                UIManager.openUI("attackUI");
+                s.Run(0.1f);
+                Assert.Equal(GameSession.Lang("destPoint") + ":", GameSession.Text(s, "UIRoot/AttackUI(Clone)/destPosText"));
+                s.Click("UIRoot/AttackUI(Clone)/armyList/scrollRect/content/template(Clone)");
+                s.Click("UIRoot/AttackUI(Clone)/okBtn");
+                Assert.NotNull(GameSession.UI("attackUI"));
+                Assert.Empty(EngineLoop.Errors);
+            }
+        }
+
+        [Fact]
+        public void ASkillEffectPlayedOnceStopsOnItsLastFrame()
+        {
+            GameObject effect = new GameObject("effect");
+            Image image = effect.AddComponent<Image>();
+            UIAnimation ani = effect.AddComponent<UIAnimation>();
+            ani.playType = AnimationPlayType.once;
+            ani.frameInterval = 0.1f;
+            ani.sprites = new[] { new Sprite(), new Sprite(), new Sprite() };
+            for (int i = 0; i < 20; i++) EngineLoop.Frame(1f / 30);
+            Assert.Same(ani.sprites[2], image.sprite);
+            Object.DestroyImmediate(effect);
+        }
+
+        [Fact]
         public void DamageGoesToTheDefenderItsSortIdNames()
         {
             using (GameSession s = new GameSession())

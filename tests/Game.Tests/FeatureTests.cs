@@ -291,6 +291,13 @@ namespace Game.Tests
                 s.Run(1.2f);
                 Assert.Null(GameSession.UI("showGamePrompt"));
 
+                // A second reward while the popup is open replaces the first one's items.
+                foreach (int id in new[] { 3001, 4001 })
+                    GameControl.showRewardUI(new ShowRewardData { items = { new ItemData { Id = id, Num = 1 } } });
+                s.Run(0.1f);
+                Assert.Single(s.Player.Find("UIRoot/ShowRewardUI(Clone)/itemParent").GetComponentsInChildren<ShowRewardItem>());
+                s.Click("UIRoot/ShowRewardUI(Clone)/okBtn");
+
                 // The back key asks; OK quits.
                 Assert.Null(s.Player.Command("key escape"));
                 s.Run(0.1f);
@@ -351,6 +358,7 @@ namespace Game.Tests
                 Assert.Equal("1252", pattern.getCurrentData());
                 pattern.reset();
                 Assert.Equal(string.Empty, pattern.getCurrentData());
+                Assert.Null(s.Player.Pointer("enter", Boss + "attackPattern/btns[2]"));   // a hover without a press
                 Trace(s, "98");
                 Assert.Equal("98", pattern.getCurrentData());
             }
@@ -388,14 +396,14 @@ namespace Game.Tests
             using (GameSession s = Enter(configure: settings => settings.BroadcastFirstSeconds = 100000))
             {
                 BroadcastUI ui = s.Player.Find(Main + "broadcastUI").GetComponent<BroadcastUI>();
-                // A pass: from the strip's right edge until the text is out on the left, a step a frame.
+                // A pass: from the strip's right edge until the text is out on the left, a step every 0.03 s whatever the frame time.
                 int pass = (int)((ui.MoveRectTransform.sizeDelta.x + ui.showText.rectTransform.sizeDelta.x) / ui.speed) + 1;
                 for (int count = 1; count <= 2; count++)
                 {
                     string news = "news " + count;
                     s.Server.Push(SessionKey(), new GameMsg { MsgType = GameMsgType.ScBroadcastType, ScBroadcast = new ScBroadcast { Info = new BroadcastInfo { Text = news, Count = count } } });
                     s.RunUntil(() => ui.showText.text == news, "the news");
-                    s.Run((count * pass - 3) / 30f);
+                    s.Run(count * pass * 0.03f - 3 / 30f);
                     Assert.Equal(news, ui.showText.text);
                     s.Run(6 / 30f);
                     Assert.Contains(ui.showText.text, Tips());

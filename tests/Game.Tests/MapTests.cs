@@ -203,6 +203,13 @@ namespace Game.Tests
                 Assert.Equal(new uint[] { 4000, 2600, 4000 }, new[] { PlayerControl.getFood(), PlayerControl.getIronOre(), PlayerControl.getWood() });
                 Assert.Equal(Lang("gold") + ":1100", Text(s, "UIRoot/MainUI(Clone)/resPanel/soldierText"));
                 Assert.Equal(1100u, Me(s).Info.Gold);
+
+                // On a tile without a city the dialog lists nothing and closes cleanly.
+                GameLib.View.UIManager.openUI("exchangeArmyUI");
+                EventCenter.dispatchEvent("exchangeSoldier_cityPos", new Point { X = 301, Y = 300 });
+                s.Click("UIRoot/ExchangeSoldierUI(Clone)/closeBtn");
+                Assert.Null(GameSession.UI("exchangeArmyUI"));
+                Assert.Empty(EngineLoop.Errors);
             }
         }
 

@@ -65,8 +65,21 @@ namespace Game.Tests
         {
             using (GameSession s = Enter())
             {
-                s.Click(Main + "mailBtn/mailBtn");
-                s.RunUntil(() => Row(s, MailRows, "Boss battle") != null, "the whole mail list");
+                // Expiry shows as local time with the offset of its date: 2030-01-01 00:00 UTC is summer time in Sydney (+11), which 1970 did not have (+10).
+                lock (s.Server.World.Sync) Me(s).Mails.Find(m => m.Head.Title == "Supplies").Head.ExpireTime = 1893456000;
+                Environment.SetEnvironmentVariable("TZ", "Australia/Sydney");
+                TimeZoneInfo.ClearCachedData();
+                try
+                {
+                    s.Click(Main + "mailBtn/mailBtn");
+                    s.RunUntil(() => Row(s, MailRows, "Boss battle") != null, "the whole mail list");
+                    Assert.NotNull(Row(s, MailRows, "Supplies 2030/01/01 11:00:00"));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("TZ", null);
+                    TimeZoneInfo.ClearCachedData();
+                }
                 Image marker = s.Player.Find(Main + "mailBtn").GetComponent<MailBtn>().mailStatus;
                 Assert.True(marker.enabled);
 
@@ -95,6 +108,11 @@ namespace Game.Tests
                 s.RunUntil(() => RowCount(s, MailRows) == 0, "an empty list");
                 Assert.False(marker.enabled);
                 lock (s.Server.World.Sync) Assert.Empty(Me(s).Mails);
+
+                // A body with no head before it shows as it came.
+                GameLib.View.UIManager.openUI("mailContentUI");
+                EventCenter.dispatchEvent("mailContentUI_showContent", new MailBody { Content = "plain" });
+                Assert.Equal("plain", Text(s, "UIRoot/MailContentUI(Clone)/contentText"));
                 Assert.Empty(EngineLoop.Errors);
             }
         }
@@ -435,6 +453,15 @@ namespace Game.Tests
                 Assert.Equal(new[] { "pay_2", "pay_3", "pay_4", "pay_5" }.Select(Lang), pages[0]);
                 Assert.Equal(new[] { "pay_1", "shop_4", "item_3001", "item_3002" }.Select(Lang), pages[1]);
                 Assert.Equal(new[] { Lang("item_4001") }, pages[2]);
+
+                // New data with fewer pages brings the last page back to the first; an empty list has one empty page.
+                UIPage page = s.Player.Find("UIRoot/ShopUI(Clone)/page").GetComponent<UIPage>();
+                page.SetData<object>(new System.Collections.Generic.List<ShopData> { new ShopData { shopInfo = pb.GetShopInfoConfigs()[4] } });
+                Assert.Equal("1/1", Text(s, Page + "pageNumText"));
+                Assert.True(s.Player.Find(Page + "itemList[0]").activeSelf);
+                page.SetData<object>(new System.Collections.Generic.List<ShopData>());
+                Assert.Equal("1/1", Text(s, Page + "pageNumText"));
+                Assert.False(s.Player.Find(Page + "rightBtn").GetComponent<Button>().enabled);
             }
         }
     }
