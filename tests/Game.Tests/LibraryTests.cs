@@ -1,14 +1,19 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
 using GameLib.GameInput;
 using GameLib.GameInput.Gesture;
 using GameLib.Tree;
+using GameLib.Utils;
 using GameLib.Utils.FindPath;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The framework's library parts as their own code defines them: A*, the behaviour tree, gestures.</summary>
+    /// <summary>The framework's library parts as their own code defines them: A*, the behaviour tree, gestures, the sector test, UIList and the layout.</summary>
     public class LibraryTests
     {
         /// <summary>A grid as a caller builds one: walkable except the walls given.</summary>
@@ -76,6 +81,71 @@ namespace Game.Tests
             Assert.Equal(NodeStatus.running, par.OnRun(0));
             Assert.Equal(NodeStatus.finish, par.OnRun(0));
             Assert.Equal(new List<string> { "a.start", "a.run", "b.start", "b.run", "b.run" }, log);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void DropChildlessNode() { new SequenceNode(); }
+
+        [Fact]
+        public void AChildlessParentNodeIsCollected()
+        {
+            // The finalizer runs on the finalizer thread; an exception there ends the process.
+            DropChildlessNode();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        [Fact]
+        public void PointInSectorHoldsAPointStraightAlongDir()
+        {
+            Assert.True(LibUtil.PointInSector(Vector3.zero, new Vector3(3, 3, 0), 60, 10, new Vector3(3, 3, 0)));
+            Assert.False(LibUtil.PointInSector(Vector3.zero, new Vector3(3, 3, 0), 60, 10, new Vector3(-3, 3, 0)));
+        }
+
+        static RectTransform Rect(string name, Transform parent, float w, float h)
+        {
+            RectTransform r = new GameObject(name, typeof(RectTransform)).GetComponent<RectTransform>();
+            r.SetParent(parent, false);
+            r.sizeDelta = new Vector2(w, h);
+            return r;
+        }
+
+        [Fact]
+        public void UIListScrolledWithSpacingKeepsTheFirstVisibleLine()
+        {
+            // 100-high rows 10 apart in a 300-high viewport; scrolled 945 down, row 8 (880-980) shows.
+            ScrollRect scroll = new GameObject("list", typeof(RectTransform)).AddComponent<ScrollRect>();
+            scroll.viewport = Rect("viewport", scroll.transform, 100, 300);
+            scroll.content = Rect("content", scroll.viewport, 100, 100);
+            UIList list = scroll.content.gameObject.AddComponent<UIList>();
+            list.scrollRect = scroll;
+            list.spacing = new Vector2(10, 10);
+            list.template = Rect("template", null, 100, 100).gameObject.AddComponent<UIListItem>().gameObject;
+            list.template.SetActive(false);
+            list.SetData<int>(Enumerable.Range(0, 20).ToList());
+            EngineLoop.Frame(1f / 30);
+
+            scroll.verticalNormalizedPosition = 0.5f;
+            EngineLoop.Frame(1f / 30);
+            Assert.Equal(8, scroll.content.GetComponentsInChildren<UIListItem>().Where(i => i.index >= 0).Min(i => i.index));
+            GameObject.Destroy(scroll.gameObject);
+        }
+
+        class ReversedLayout : HorizontalOrVerticalLayout
+        {
+            public ReversedLayout() { m_reversal = true; m_Spacing = 10; }
+        }
+
+        [Fact]
+        public void ReversedLayoutStartsAtTheRightEdge()
+        {
+            RectTransform group = Rect("group", null, 300, 100);
+            group.gameObject.AddComponent<ReversedLayout>();
+            RectTransform[] children = { Rect("a", group, 50, 50), Rect("b", group, 50, 50), Rect("c", group, 50, 50) };
+            EngineLoop.Frame(1f / 30);
+            // Anchored at the right edge: a 50-wide child at inset 0 centres at -25.
+            Assert.Equal(new[] { -25f, -85f, -145f }, children.Select(c => c.anchoredPosition.x));
+            GameObject.Destroy(group.gameObject);
         }
 
         static void Touch(TouchPhase phase, float x, float y)

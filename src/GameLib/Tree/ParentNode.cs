@@ -12,7 +12,8 @@ namespace GameLib.Tree
 
         ~ParentNode()
         {
-            childs.Clear();
+            if (childs != null)
+                childs.Clear();
             ower = null;
         }
 

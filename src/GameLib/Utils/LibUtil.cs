@@ -77,7 +77,7 @@ namespace GameLib.Utils
             if (dis > radius)
                 return false;
             // This holds the angle in degrees to dir, not a cosine.
-            var cos = Mathf.Acos(Vector3.Dot(dir.normalized, direation.normalized)) * Mathf.Rad2Deg;
+            var cos = Mathf.Acos(Mathf.Clamp(Vector3.Dot(dir.normalized, direation.normalized), -1, 1)) * Mathf.Rad2Deg;
             if (cos < angle / 2)
                 return true;
             return false;

@@ -77,7 +77,7 @@ namespace UnityEngine.UI
 
                 if (m_reversal)
                 {
-                    pos = size - pos;
+                    pos = (axis == 0 ? padding.right : padding.bottom);
                 }
 
                 // Spacing is added after every child, including the last. For example, three

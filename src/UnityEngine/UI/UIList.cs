@@ -257,12 +257,12 @@ namespace UnityEngine.UI
 			float posF = Mathf.Abs(pos[this.axis]);
 			int startIndex = 0;
 			if (this.axis == 0) {
-				int first = Mathf.FloorToInt (posF / cellSize.x);
+				int first = Mathf.FloorToInt (posF / (cellSize.x + spacing.x));
 				// Lines scrolled past times items per line gives the first data index shown.
 				startIndex = first * rowCount;
 			}
 			else {
-				int first = Mathf.FloorToInt (posF / cellSize.y);
+				int first = Mathf.FloorToInt (posF / (cellSize.y + spacing.y));
 				startIndex = first * columnCount;
 			}
 			int needNum = needCellNum()+startIndex;
@@ -278,7 +278,7 @@ namespace UnityEngine.UI
 				}
 
 			}
-			for (int i = startIndex; i <= needNum; i++)
+			for (int i = startIndex; i < needNum; i++)
 			{
 				if (i < 0 || i >= itemNum)
 					continue;
