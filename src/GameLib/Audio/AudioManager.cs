@@ -59,10 +59,10 @@ namespace GameLib.Audio
         /// </summary>
         private static Dictionary<AudioClipConfig, float> recentlyPlayedClips;
         /// <summary>
-        /// Seconds already waited by configs that have a Delay. It is keyed by config, not by
-        /// source, so two delayed plays of the same config share one entry.
+        /// Seconds already waited by each source whose config has a Delay, so two delayed plays of
+        /// the same config wait apart.
         /// </summary>
-        private static Dictionary<AudioClipConfig, float> delayedClips;
+        private static Dictionary<AudioSource, float> delayedClips;
 
         public static void init()
         {
@@ -113,7 +113,7 @@ namespace GameLib.Audio
             bgMusic.transform.localPosition = new Vector3(0, 0, 0);
 
             recentlyPlayedClips = new Dictionary<AudioClipConfig, float>();
-            delayedClips = new Dictionary<AudioClipConfig, float>();
+            delayedClips = new Dictionary<AudioSource, float>();
 
             // Clip cache and reference counts start empty each session; clips cached earlier are
             // not carried over.
@@ -161,10 +161,10 @@ namespace GameLib.Audio
                     if (config != null && !clip.isPlaying)
                     {
                         float delayTime = 0;
-                        // A stopped source whose config has no delay entry has finished, so its
-                        // clip reference and config are released. A stopped source that does have
-                        // an entry is still waiting for its Delay.
-                        if (delayedClips.Count == 0 || !delayedClips.TryGetValue(config, out delayTime))
+                        // A stopped source with no delay entry has finished, so its clip reference
+                        // and config are released. A stopped source that does have an entry is
+                        // still waiting for its Delay.
+                        if (delayedClips.Count == 0 || !delayedClips.TryGetValue(clip, out delayTime))
                         {
                             removeReference(clip.clip);
 
@@ -181,14 +181,13 @@ namespace GameLib.Audio
                             if (delayTime >= config.Delay)
                             {
                                 clip.Play();
-                                // The entry is removed as soon as one source starts. Any other
-                                // source waiting on the same config then looks finished and is
-                                // released on a later pass.
-                                delayedClips.Remove(config);
+                                // The entry is removed once the source starts, so after playing
+                                // it is released on a later pass.
+                                delayedClips.Remove(clip);
                             }
                             else
                             {
-                                delayedClips[config] = delayTime;
+                                delayedClips[clip] = delayTime;
                             }
                         }
                     }
@@ -219,7 +218,8 @@ namespace GameLib.Audio
         {
             for (int i = 0; i < clips.Length; i++)
             {
-                clips[i].volume = soundVolume;
+                AudioClipConfig config = clips[i].getConfig();
+                clips[i].volume = config != null ? config.Volume * soundVolume : soundVolume;
             }
         }
 
@@ -304,7 +304,7 @@ namespace GameLib.Audio
                         // playing, finds the delay entry and starts it.
                         if (acc.Delay > 0)
                         {
-                            delayedClips[acc] = 0;
+                            delayedClips[source] = 0;
                         }
                         else
                         {
@@ -436,8 +436,8 @@ namespace GameLib.Audio
         {
             if (clip != null)
             {
-                int count = audioClipReferences[clip];
                 audioClipReferences[clip]--;
+                int count = audioClipReferences[clip];
                 if (count <= 0)
                 {
                     audioClipReferences.Remove(clip);

@@ -58,6 +58,7 @@ namespace GameLib.Data
             }
 
             parseText(www.text);
+            www.Dispose();
         }
 
         protected virtual void splitString (string str)

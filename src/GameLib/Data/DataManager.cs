@@ -177,7 +177,7 @@ namespace GameLib.Data
       bw.Write(res4MaxLv);
       bw.Write(res5MaxLv);
       bw.Write(monsterMaxLv);
-      byte[] bytes = ms.GetBuffer();
+      byte[] bytes = ms.ToArray();
       bw.Close();
       ms.Dispose();
       return bytes;

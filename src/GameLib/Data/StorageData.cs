@@ -65,18 +65,17 @@ namespace GameLib.Data
         /// </summary>
         public void save()
         {
+            byte[] buffer = BinEncoding.MarshalBinary();
             if (File.Exists(_path))
             {
                 File.Delete(_path);
             }
 
-            FileStream fs = new FileStream(_path, FileMode.Create);
-            byte[] buffer = BinEncoding.MarshalBinary();
-
-            fs.Write(buffer, 0, buffer.Length);
-            fs.Flush();
-
-            fs.Close();
+            using (FileStream fs = new FileStream(_path, FileMode.Create))
+            {
+                fs.Write(buffer, 0, buffer.Length);
+                fs.Flush();
+            }
         }
     }
 }

@@ -181,14 +181,13 @@ namespace GameLib.GameInput
             {
                 // Two finger pinching feedback
                 moveScrollDelta *= 5;
-                // Wheel fingers use ids 0 and 1; the left mouse button also uses id 0, so the same
-                // Finger is shared with it.
-                Finger wheelFinger0 = GetMouseWheelFigerData(0);
+                // Wheel fingers use ids 1 and 2, apart from the left mouse button's id 0.
+                Finger wheelFinger0 = GetMouseWheelFigerData(1);
                 wheelFinger0.position.x = wheelFinger0.position.x + moveScrollDelta;
                 wheelFinger0.deltaPosition.x = Mathf.Abs(moveScrollDelta);
                 fingersList.Add(wheelFinger0);
 
-                Finger wheelFinger1 = GetMouseWheelFigerData(1);
+                Finger wheelFinger1 = GetMouseWheelFigerData(2);
                 // Mirroring through the origin: a wheel step of 1 gives positions +5 and -5 on x.
                 wheelFinger1.position = wheelFinger0.position * -1;
                 wheelFinger1.deltaPosition = wheelFinger0.deltaPosition * -1;
