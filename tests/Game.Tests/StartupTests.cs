@@ -8,6 +8,8 @@ using GameLib.Audio;
 using GameLib.Data;
 using GameLib.Event;
 using GameLib.Net;
+using GameLib.Net.AssetBundleNet;
+using GameLib.Net.ClientSocket;
 using GameLogic.Data;
 using GameLogic.Net.Protocol;
 using GameLogic.Net.ProtobufProtocol;
@@ -76,6 +78,55 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ANewerBundleThatFailsToDownloadLeavesTheOldOneInUse()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N")), data = Path.Combine(folder, "server-data");
+            foreach (string f in Directory.GetFiles(GameSession.RepoData, "*", SearchOption.AllDirectories))
+            {
+                string to = Path.Combine(data, Path.GetRelativePath(GameSession.RepoData, f));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(f, to);
+            }
+            GameServer.Server server = new GameServer.Server(new GameServer.ServerSettings { HttpPort = 0, GatePort = 0, DataDir = data });
+            server.Start();
+            try
+            {
+                string local = Path.Combine(folder, "persistent", "bundles", "ui.bundle"), list = Path.Combine(data, "cdn", "remoteFileListConfig.bytes");
+                using (GameSession first = new GameSession(saveFolder: folder, server: server)) first.EnterGame();
+                byte[] old = File.ReadAllBytes(local);
+                // The CDN lists a newer ui bundle but answers its download 404.
+                File.WriteAllText(list, File.ReadAllText(list).Replace("ui,bundles/ui.bundle,", "ui,bundles/ui.bundle,new"));
+                File.Delete(Path.Combine(data, "cdn", "bundles", "ui.bundle"));
+                using (GameSession second = new GameSession(saveFolder: folder, server: server))
+                {
+                    second.EnterGame();
+                    Assert.Equal(old, File.ReadAllBytes(local));
+                    Assert.DoesNotContain(",new", File.ReadAllText(Path.Combine(folder, "persistent", "localFileListConfig.bytes")));
+                }
+            }
+            finally
+            {
+                server.Stop();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ABundleMissingOnDiskLoadsNothingUntilItIsThere()
+        {
+            using (GameSession s = new GameSession())
+            {
+                s.EnterGame();
+                string path = Path.Combine(s.Folder, "persistent", "bundles", "battle.bundle"), res = "assets/gamelogic/res/prefab/ui/battle/skill1001.prefab";
+                File.Move(path, path + ".away");
+                Assert.Null(AssetBundleLoader.Load<GameObject>(null, res));
+                Assert.Null(AssetBundleLoader.Load<GameObject>(null, res));
+                File.Move(path + ".away", path);
+                Assert.NotNull(AssetBundleLoader.Load<GameObject>(null, res));
+            }
+        }
+
+        [Fact]
         public void RefusedLoginOpensThePromptWhoseCloseLogsInAgain()
         {
             using (GameSession s = new GameSession(settings => settings.RefuseLogin = true))
@@ -88,6 +139,38 @@ namespace Game.Tests
                 s.Click("UIRoot/PromptUI(Clone)/closeBtn");
                 s.RunUntil(() => GameSession.UI("announcementUI") != null, "the announcement after the second login");
                 Assert.Null(GameSession.UI("promptUI"));
+            }
+        }
+
+        [Fact]
+        public void ALoginReplyWithAnErrorCodeOpensThePromptAndEntersNothing()
+        {
+            using (GameSession s = new GameSession())
+            {
+                // The login server answers an error code on a login reply that names no channel error.
+                string reply = Path.Combine(s.Folder, "login.bytes"), config = Path.Combine(s.Folder, "data", "StreamingAssets", "defaultConfig.bytes");
+                File.WriteAllBytes(reply, new GameMsg { MsgType = GameMsgType.ScLoginType, ErrorCode = ErrorCode.LoginError, SessionKey = "refused", ScLogin = new ScLogin { GateIp = "127.0.0.1", GatePort = s.Server.GatePort } }.ToByteArray());
+                File.WriteAllText(config, File.ReadAllText(config).Replace("loginServerPath=http://127.0.0.1:" + s.Server.HttpPort + "/login", "loginServerPath=" + reply));
+                s.RunUntil(() => GameSession.UI("promptUI") != null || GameSession.UI("announcementUI") != null, "the login's answer");
+                Assert.Null(GameSession.UI("announcementUI"));
+                Assert.NotEqual("refused", SessionKey());
+            }
+        }
+
+        [Fact]
+        public void TheExitReplyLeavesThePlayerAsItIs()
+        {
+            using (GameSession s = new GameSession())
+            {
+                s.EnterGame();
+                // A handler that throws skips the later listeners and ends in the decode-error event.
+                string heard = null;
+                EventCenter.addListener(GameMsgType.ScExitGameServerType.ToString(), (name, data) => heard = name);
+                EventCenter.addListener(GameLogic.EventConst.ProtocolDecodeError, (name, data) => heard = name);
+                NetManager.sendMsg(new GameMsg { SessionKey = SessionKey(), MsgType = GameMsgType.CsExitGameServerType, CsExitGameServer = new CsExitGameServer() });
+                s.RunUntil(() => heard != null, "the exit reply");
+                Assert.Equal(GameMsgType.ScExitGameServerType.ToString(), heard);
+                Assert.Equal(Me(s).Info.Name, GameLogic.control.PlayerControl.getName());
             }
         }
 
@@ -161,6 +244,41 @@ namespace Game.Tests
                 EventCenter.clearup();
                 EngineLoop.Reset();
                 gate.Stop();
+            }
+        }
+
+        [Fact]
+        public void AGatewayThatClosesOrDropsTheConnectionIsReported()
+        {
+            GameObject pump = new GameObject("pump");
+            pump.AddComponent<Loom>();
+            List<string> got = new List<string>();
+            try
+            {
+                NetManager.init();
+                NetManager.GameSocketStatsCallBack = (key, data) => got.Add(key);
+                NetManager.changeProtocol(new GameProtocol());
+                // A close reaches the pending receive as zero bytes, a reset as an error.
+                foreach (bool reset in new[] { false, true })
+                {
+                    TcpListener gate = new TcpListener(IPAddress.Loopback, 0);
+                    gate.Start();
+                    NetManager.connect("127.0.0.1", ((IPEndPoint)gate.LocalEndpoint).Port.ToString());
+                    TcpClient peer = gate.AcceptTcpClient();
+                    Wait(() => got.Count == (reset ? 3 : 1));
+                    if (reset) peer.Client.Close(0);
+                    peer.Close();
+                    gate.Stop();
+                    Wait(() => got.Count == (reset ? 4 : 2));
+                }
+                Assert.Equal(new List<string> { GameSocketEvent.GameSocketConnectSuccess, GameSocketEvent.GameSocketDisconnectSuccess, GameSocketEvent.GameSocketConnectSuccess, GameSocketEvent.GameSocketConnectFail }, got);
+            }
+            finally
+            {
+                NetManager.quit();
+                NetManager.reset();
+                EventCenter.clearup();
+                EngineLoop.Reset();
             }
         }
 

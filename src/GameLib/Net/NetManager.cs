@@ -31,6 +31,11 @@ namespace GameLib.Net
             EventCenter.removeListener(GameSocketEvent.GameSocketDisconnectSuccess, connectFun);
 
             EventCenter.removeListener(GameSocketEvent.ProtobufProtocolDecode, pbEvent);
+            // A dropped proxy's listeners go here: while the event center holds them, its finalizer never runs.
+            foreach (Proxy p in proxys.Values)
+            {
+                p.clear();
+            }
             proxys.Clear();
         }
 
@@ -54,6 +59,11 @@ namespace GameLib.Net
 
         public static void removeProxy(string key)
         {
+            Proxy p;
+            if (proxys.TryGetValue(key, out p))
+            {
+                p.clear();
+            }
             proxys.Remove(key);
         }
 

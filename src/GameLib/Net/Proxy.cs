@@ -30,7 +30,7 @@ namespace GameLib.Net
 
         protected abstract void receive(string eventName, object data);
 
-        protected void clear()
+        public void clear()
         {
             string[] nes = getEventTypes();
             if (nes == null)

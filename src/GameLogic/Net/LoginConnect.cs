@@ -92,15 +92,15 @@ namespace GameLogic.Net
             if (msg.ErrorCode != 0)
             {
                 Debug.Log("登陆服务器消息返回错误");
-                // This only waits one frame; the reply is still handled below even when ErrorCode
-                // is not zero.
+                // This only waits one frame; below, a login reply with an ErrorCode is handled as a
+                // refused login.
                 yield return null;
             }
             if (msg.MsgType == GameMsgType.ScLoginType)
             {
-                // A non-empty channel error means the platform rejected the account, so no session
+                // An ErrorCode or a non-empty channel error means the login was refused, so no session
                 // is saved and the player is sent back to the SDK login.
-                if (!string.IsNullOrEmpty(msg.ScLogin.ChannelLoginErrorInfo))
+                if (msg.ErrorCode != 0 || !string.IsNullOrEmpty(msg.ScLogin.ChannelLoginErrorInfo))
                 {
                     UIManager.openUI("promptUI");
                     EventCenter.dispatchEvent("tipUI_showText", ErrorCode.LoginError.ToString());

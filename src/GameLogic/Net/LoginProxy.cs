@@ -55,9 +55,8 @@ namespace GameLogic.Net
                     scEnterGameServerFun(msg);
                     break;
                 case GameMsgType.ScExitGameServerType:
-                    // The exit reply runs the same handler as entering, so it reads
-                    // ScEnterGameServer from the message.
-                    scEnterGameServerFun(msg);
+                    // The exit reply carries no player data and the player has left, so nothing is
+                    // entered again.
                     break;
                 case GameMsgType.ScArmyMoraleType:
                     armyMoraleFun(msg);

@@ -82,6 +82,11 @@ namespace GameLib.Net.AssetBundleNet {
             if (bundle == null)
             {
                 bundle = AssetBundle.LoadFromFile(AssetBundleConst.getLocalPath(assetBundleName));
+                // A bundle file missing from local storage is not kept, so a later call reads it again.
+                if (bundle == null)
+                {
+                    return null;
+                }
                 loadedBundles.Add(assetBundleName, bundle);
             }
             List<GameObject> gos;

@@ -122,6 +122,15 @@ namespace GameLib.Net.AssetBundleNet
             Debug.Log(remoteABPath);
             Debug.Log(localABPath);
             yield return www.Send();
+            // A failed download keeps the old bundle and its entry, so the next start fetches it again.
+            if (www.isNetworkError || www.isHttpError)
+            {
+                www.Dispose();
+                needUpdateList.Dequeue();
+                GameLib.Event.EventCenter.dispatchEvent("gameLoadResProgress", needUpdateList.Count);
+                loadUpdateRes();
+                yield break;
+            }
             AssetBundleInfo localAbi;
             localConfig.datas.TryGetValue(abi.name, out localAbi);
             if (localAbi != null)
@@ -146,10 +155,12 @@ namespace GameLib.Net.AssetBundleNet
             {
                 Directory.CreateDirectory(di.FullName);
             }
-            FileStream fs = fi.Create();
-            fs.Write(data, 0, data.Length);
-            fs.Flush();
-            fs.Close();
+            using (FileStream fs = fi.Create())
+            {
+                fs.Write(data, 0, data.Length);
+                fs.Flush();
+                fs.Close();
+            }
             www.Dispose();
             needUpdateList.Dequeue();
             localConfig.datas.Add(abi.name, abi);

@@ -68,9 +68,13 @@ namespace GameLib.Net.ClientSocket
         {
             try
             {
-                if (_client != null && _client.Connected)
+                // A socket whose connect failed or is still pending is closed too, not left open.
+                if (_client != null)
                 {
-                    _client.Shutdown(SocketShutdown.Both);
+                    if (_client.Connected)
+                    {
+                        _client.Shutdown(SocketShutdown.Both);
+                    }
                     _client.Close();
                 }
             }

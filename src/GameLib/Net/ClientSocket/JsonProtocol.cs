@@ -14,9 +14,10 @@ namespace GameLib.Net.ClientSocket
         /// </summary>
         public int msgID;
         /// <summary>
-        /// 消息实体
+        /// 消息实体: the body's own JSON text, read with JsonUtility.FromJson for the type its msgID
+        /// names, as JsonUtility skips a field typed object.
         /// </summary>
-        public object msgBody;
+        public string msgBody;
     }
 
     public class JsonProtocol : IProtocol
