@@ -103,6 +103,14 @@ namespace Game.Tests
                     Assert.Equal(old, File.ReadAllBytes(local));
                     Assert.DoesNotContain(",new", File.ReadAllText(Path.Combine(folder, "persistent", "localFileListConfig.bytes")));
                 }
+                // Without the CDN's list nothing is reported updated: the loading screen stays.
+                File.Delete(list);
+                using (GameSession third = new GameSession(saveFolder: folder, server: server))
+                {
+                    third.Run(2);
+                    Assert.Equal("game check update", GameSession.Text(third, "InitUI/barText"));
+                    Assert.Empty(EngineLoop.Errors);
+                }
             }
             finally
             {

@@ -34,6 +34,7 @@ namespace GameLogic.Net
                 Debug.Log("加载version返回错误" + www.error);
                 UIManager.openUI(GameLogic.UI.UIName.tipUI);
                 EventCenter.dispatchEvent(EventConst.tipUI_showText, "connectFail");
+                www.Dispose();
                 yield break;
             }
             string s = www.text;

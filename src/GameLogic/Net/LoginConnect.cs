@@ -79,12 +79,14 @@ namespace GameLogic.Net
                         };
                     }
                 }
+                www.Dispose();
                 yield break;
             }
             byte[] bytes = www.bytes;
             if (bytes == null || bytes.Length == 0)
             {
                 Debug.Log("登陆服务器消息返回数据空的");
+                www.Dispose();
                 yield break;
             }
             msg = GameMsg.Parser.ParseFrom(bytes);

@@ -69,12 +69,12 @@ namespace GameLib.Net.AssetBundleNet
         }
 
         /// <summary>
-        /// With an empty resource list the line ends in a trailing comma, which parse reads back as
-        /// one empty resource name.
+        /// With an empty resource list the line ends after the hash, so parse reads back no
+        /// resource names.
         /// </summary>
         public string toString()
         {
-            return string.Format("{0},{1},{2},{3}", name, path, hashCode, string.Join(",", resList.ToArray()));
+            return string.Format("{0},{1},{2}", name, path, hashCode) + (resList.Count > 0 ? "," + string.Join(",", resList.ToArray()) : string.Empty);
         }
     }
 }

@@ -62,6 +62,12 @@ namespace GameLib.Net.AssetBundleNet
         {
             UnityWebRequest www = UnityWebRequest.Get(AssetBundleConst.getRemotePath(remotePath));
             yield return www.Send();
+            // A failed request is not an empty list: nothing is compared and no completion is reported.
+            if (www.isNetworkError || www.isHttpError)
+            {
+                www.Dispose();
+                yield break;
+            }
             string[] lines = www.downloadHandler.text.Split('\n');
             remoteConfig.parse(lines);
             www.Dispose();
