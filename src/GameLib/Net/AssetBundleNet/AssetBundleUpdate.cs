@@ -165,7 +165,6 @@ namespace GameLib.Net.AssetBundleNet
             {
                 fs.Write(data, 0, data.Length);
                 fs.Flush();
-                fs.Close();
             }
             www.Dispose();
             needUpdateList.Dequeue();
