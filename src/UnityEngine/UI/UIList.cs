@@ -147,7 +147,7 @@ namespace UnityEngine.UI
 				// in a 320 viewport give (320+10+0.001)/110 = 3 lines.
 				cellY = Mathf.FloorToInt((h - padding.vertical+spacing.y+0.001f) / (cellSize.y+spacing.y));
 				// Lines along the scroll axis: 25 items at 3 per line give 9.
-				int rows = Mathf.CeilToInt((float) getItemNum() / (float) cellY);
+				int rows = Mathf.CeilToInt((float) getItemNum() / cellY);
 				preferredWidth = padding.horizontal + (cellSize.x + spacing.x) * rows - spacing.x;
 				
 			}
@@ -169,7 +169,7 @@ namespace UnityEngine.UI
 			{
 				float w = scrollRect.viewport.rect.size.x;
 				cellX = Mathf.FloorToInt((w - padding.horizontal+spacing.x+0.001f) / (cellSize.x+spacing.x));
-				int cols = Mathf.CeilToInt((float) getItemNum() / (float) cellX);
+				int cols = Mathf.CeilToInt((float) getItemNum() / cellX);
 				preferredHeight = padding.vertical + (cellSize.y + spacing.y) * cols  - spacing.y;
 				
 			}
@@ -238,11 +238,11 @@ namespace UnityEngine.UI
 				// line 2, slot 1.
 				cornerX = cellY;
 				columnCount = Mathf.Clamp (cellX, 1, getItemNum());
-				rowCount = Mathf.Clamp (cellY, 1, Mathf.CeilToInt ((float)getItemNum () / (float)cellX));
+				rowCount = Mathf.Clamp (cellY, 1, Mathf.CeilToInt ((float)getItemNum () / cellX));
 			} else {
 				cornerX = cellX;
 				rowCount = Mathf.Clamp (cellY, 1, getItemNum());
-				columnCount = Mathf.Clamp (cellX, 1, Mathf.CeilToInt((float) getItemNum ()  / (float) cellY));
+				columnCount = Mathf.Clamp (cellX, 1, Mathf.CeilToInt((float) getItemNum ()  / cellY));
 			}
 			Vector2 requiredSpace = new Vector2(
 				columnCount * cellSize.x + (columnCount - 1) * spacing.x,
