@@ -322,7 +322,7 @@ namespace GameLib.Audio
                         {
                             // The callback fires after the clip's length, not counting Delay. A
                             // looping clip still fires it once.
-                            Task task = new Task(waitSeconds(source.clip.length, onComplete), true);
+                            new Task(waitSeconds(source.clip.length, onComplete), true);
                         }
 
                         break;
@@ -354,8 +354,7 @@ namespace GameLib.Audio
             bgMusic.Stop();
             if (bgMusic.clip != null)
             {
-                AudioClip clip = bgMusic.clip;
-                Resources.UnloadAsset(clip);
+                Resources.UnloadAsset(bgMusic.clip);
                 bgMusic.clip = null;//先卸载资源再给他换定义的acc的clip
             }
             bgMusic.clip = getAudioClip(acc);
