@@ -79,7 +79,7 @@ namespace GameLib.Data
 
     public static IBaseData getData(string key) {
       IBaseData data;
-      var hasData = datas.TryGetValue(key, out data);
+      datas.TryGetValue(key, out data);
       return data;
     }
 
