@@ -65,11 +65,11 @@ namespace GameLib.Data
     }
 
     public static void addData(IBaseData data) {
-      IBaseData v1;
-      datas.TryGetValue(data.getName(), out v1);
+      IBaseData existing;
+      datas.TryGetValue(data.getName(), out existing);
       // A second source with the same name replaces the first in the map without clearing it.
       // init() runs in both cases.
-      if (v1 == null) {
+      if (existing == null) {
         datas.Add(data.getName(), data);
       } else {
         datas[data.getName()] = data;
