@@ -93,10 +93,10 @@ namespace GameLib.GameInput
         }
 
         /// <summary>
-        /// Touch wins over the mouse, and mouse input is read only when no touch is down. delayTime
+        /// Touch wins over the mouse, and mouse input is read only when no touch is down. deltaTime
         /// is not used here.
         /// </summary>
-        public static void update(float delayTime)
+        public static void update(float deltaTime)
         {
             if (!InputControl.enable)
             {
