@@ -41,8 +41,7 @@ namespace GameLib.GameInput.Gesture
         /// </summary>
         public void update(List<Finger> fingers)
         {
-            bool ok = check(fingers);
-            if (!ok)
+            if (!check(fingers))
             {
                 return;
             }

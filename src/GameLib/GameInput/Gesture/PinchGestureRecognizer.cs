@@ -65,8 +65,7 @@ namespace GameLib.GameInput.Gesture
 
             // minDOT is passed as the limit for opposite motion; -0.7 asks for finger movements
             // that point well apart.
-            bool ret = LibUtil.Vector2MovedInOppositeDirections(finger0.deltaPosition, finger1.deltaPosition, minDOT);
-            if (!ret)
+            if (!LibUtil.Vector2MovedInOppositeDirections(finger0.deltaPosition, finger1.deltaPosition, minDOT))
             {
                 return false;
             }

@@ -59,8 +59,7 @@ namespace GameLib.GameInput.Gesture
                 return false;
             }
 
-            bool ret = LibUtil.Vector2MovedInOppositeDirections(finger0.deltaPosition, finger1.deltaPosition, minDOT);
-            if (!ret)
+            if (!LibUtil.Vector2MovedInOppositeDirections(finger0.deltaPosition, finger1.deltaPosition, minDOT))
             {
                 return false;
             }
