@@ -76,9 +76,9 @@ namespace GameLib.Utils
             float dis = direation.magnitude;
             if (dis > radius)
                 return false;
-            // This holds the angle in degrees to dir, not a cosine.
-            var cos = Mathf.Acos(Mathf.Clamp(Vector3.Dot(dir.normalized, direation.normalized), -1, 1)) * Mathf.Rad2Deg;
-            if (cos < angle / 2)
+            // The angle in degrees between dir and the direction from origin to point.
+            var angleToDir = Mathf.Acos(Mathf.Clamp(Vector3.Dot(dir.normalized, direation.normalized), -1, 1)) * Mathf.Rad2Deg;
+            if (angleToDir < angle / 2)
                 return true;
             return false;
         }
