@@ -54,8 +54,7 @@ namespace GameLib.Utils
         public static float SignedAngle(Vector2 from, Vector2 to)
         {
             float cross = from.x * to.y - from.y * to.x;
-            float radian = Mathf.Atan2(cross, Vector2.Dot(from, to));
-            return radian;
+            return Mathf.Atan2(cross, Vector2.Dot(from, to));
         }
 
         /// <summary>
@@ -479,10 +478,8 @@ namespace GameLib.Utils
         /// </summary>
         public static DateTime ConvertIntDateTime(double d)
         {
-            System.DateTime time;
             System.DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-            time = startTime.AddSeconds(d);
-            return time;
+            return startTime.AddSeconds(d);
         }
     }
 
