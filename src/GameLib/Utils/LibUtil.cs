@@ -330,8 +330,8 @@ namespace GameLib.Utils
         public static string changePathExtensions(string path, string changeStr)
         {
             char[] delimiterChars = {'.'};
-            string[] lengData = path.Split(delimiterChars);
-            return lengData[0] + changeStr;
+            string[] parts = path.Split(delimiterChars);
+            return parts[0] + changeStr;
         }
 
         public static string FormatFileSize(long size)
@@ -351,8 +351,8 @@ namespace GameLib.Utils
         public static string getPathNoExtensions(string path)
         {
             char[] delimiterChars = {'.'};
-            string[] lengData = path.Split(delimiterChars);
-            return lengData[0];
+            string[] parts = path.Split(delimiterChars);
+            return parts[0];
         }
 
         public static char[] intToCharArray(int value)
