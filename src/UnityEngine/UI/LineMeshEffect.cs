@@ -40,8 +40,7 @@ namespace UnityEngine.UI
 				// A list with fewer than two points produces no quads.
 				for (int j = 0; j < list.Count - 1; j++)
 				{
-					Vector2 vector = list[j];
-					vh.AddUIVertexQuad(initLine(vector, list[j + 1], lineWidth));
+					vh.AddUIVertexQuad(initLine(list[j], list[j + 1], lineWidth));
 				}
 			}
 		}
