@@ -98,9 +98,8 @@ namespace GameLib.View
 		public static void setUITopShow (string uiName)
 		{
 			if (uiGameObjects.ContainsKey (uiName)) {
-				GameObject uiGameObjec = uiGameObjects [uiName];
 				// The last sibling draws above the others under the same root.
-				uiGameObjec.transform.SetAsLastSibling ();
+				uiGameObjects [uiName].transform.SetAsLastSibling ();
 			}
 		}
 
