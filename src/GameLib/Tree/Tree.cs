@@ -5,7 +5,7 @@ namespace GameLib.Tree
 {
     public class Tree
     {
-        public bool disable
+        public bool enable
         {
             get;
             set;
@@ -19,7 +19,7 @@ namespace GameLib.Tree
 
         public Tree()
         {
-            disable = true;
+            enable = true;
             data = new Dictionary<string, object>();
         }
 
@@ -60,7 +60,7 @@ namespace GameLib.Tree
 
         public virtual NodeStatus OnUpdate(float time)
         {
-            if (!disable)
+            if (!enable)
                 return NodeStatus.inactive;
 
             if (rootNode == null)
