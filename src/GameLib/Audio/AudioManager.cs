@@ -45,7 +45,7 @@ namespace GameLib.Audio
         /// Fixed-size pool created in init(). Its length is the most effects that can sound at
         /// once.
         /// </summary>
-        private static AudioSource[] clips;
+        private static AudioSource[] sources;
         private static AudioSource bgMusic;
         /// <summary>
         /// AudioSource has no slot for the config that started it, so this map records it. A source
@@ -87,14 +87,14 @@ namespace GameLib.Audio
             {
                 clipcount = 10;
             }
-            clips = new AudioSource[clipcount];//也就是声音最大能同时播放clipcount个
+            sources = new AudioSource[clipcount];//也就是声音最大能同时播放clipcount个
 
             GameObject go = new GameObject("AudioClips");
             go.transform.position = Vector3.zero;
 
-            for (int i = 0; i < clips.Length; i++)
+            for (int i = 0; i < sources.Length; i++)
             {
-                clips[i] = go.AddComponent<AudioSource>();
+                sources[i] = go.AddComponent<AudioSource>();
             }
 
             GameObject bgMusicGo = new GameObject("AudioBg");
@@ -151,26 +151,26 @@ namespace GameLib.Audio
             }
 
             //检查播放完了的
-            AudioSource clip;
-            for (int i = 0; i < clips.Length; i++)
+            AudioSource source;
+            for (int i = 0; i < sources.Length; i++)
             {
-                clip = clips[i];
-                if (clip != null && clip.getConfig() != null)
+                source = sources[i];
+                if (source != null && source.getConfig() != null)
                 {
-                    AudioClipConfig config = clip.getConfig();
-                    if (config != null && !clip.isPlaying)
+                    AudioClipConfig config = source.getConfig();
+                    if (config != null && !source.isPlaying)
                     {
                         float delayTime = 0;
                         // A stopped source with no delay entry has finished, so its clip reference
                         // and config are released. A stopped source that does have an entry is
                         // still waiting for its Delay.
-                        if (delayedClips.Count == 0 || !delayedClips.TryGetValue(clip, out delayTime))
+                        if (delayedClips.Count == 0 || !delayedClips.TryGetValue(source, out delayTime))
                         {
-                            removeReference(clip.clip);
+                            removeReference(source.clip);
 
-                            clip.removeConfig();
-                            clip.clip = null;
-                            clip.loop = false;
+                            source.removeConfig();
+                            source.clip = null;
+                            source.loop = false;
                         }
                         else
                         {
@@ -180,14 +180,14 @@ namespace GameLib.Audio
                             delayTime += Time.deltaTime;
                             if (delayTime >= config.Delay)
                             {
-                                clip.Play();
+                                source.Play();
                                 // The entry is removed once the source starts, so after playing
                                 // it is released on a later pass.
-                                delayedClips.Remove(clip);
+                                delayedClips.Remove(source);
                             }
                             else
                             {
-                                delayedClips[clip] = delayTime;
+                                delayedClips[source] = delayTime;
                             }
                         }
                     }
@@ -200,12 +200,12 @@ namespace GameLib.Audio
             enableMusic = enableBgMusic;
             enableSound = enableEffectSound;
 
-            // Throws if init() has not run, because bgMusic and clips are still null.
+            // Throws if init() has not run, because bgMusic and sources are still null.
             bgMusic.mute = !enableMusic;
 
-            for (int i = 0; i < clips.Length; i++)
+            for (int i = 0; i < sources.Length; i++)
             {
-                clips[i].mute = !enableSound;
+                sources[i].mute = !enableSound;
             }
         }
 
@@ -216,10 +216,10 @@ namespace GameLib.Audio
 
         public static void updateSoundVolume()
         {
-            for (int i = 0; i < clips.Length; i++)
+            for (int i = 0; i < sources.Length; i++)
             {
-                AudioClipConfig config = clips[i].getConfig();
-                clips[i].volume = config != null ? config.Volume * soundVolume : soundVolume;
+                AudioClipConfig config = sources[i].getConfig();
+                sources[i].volume = config != null ? config.Volume * soundVolume : soundVolume;
             }
         }
 
@@ -250,11 +250,11 @@ namespace GameLib.Audio
             {
                 int limit = 0;
 
-                for(int i= 0; i < clips.Length; i++)
+                for(int i= 0; i < sources.Length; i++)
                 {
-                    if(clips[i].clip != null)
+                    if(sources[i].clip != null)
                     {
-                        if(clips[i].getConfig() == acc)
+                        if(sources[i].getConfig() == acc)
                         {
                             limit++;
                         }
@@ -267,7 +267,7 @@ namespace GameLib.Audio
                 }
             }
 
-            if (clips != null)
+            if (sources != null)
             {
                 AudioSource source;
                 float lastPlayTime = 0;
@@ -275,9 +275,9 @@ namespace GameLib.Audio
 
                 // If every source is busy, the effect is dropped silently and onComplete never
                 // fires.
-                for (int i = 0; i < clips.Length; i++)//从创建好的audioSource里面找一个空闲的
+                for (int i = 0; i < sources.Length; i++)//从创建好的audioSource里面找一个空闲的
                 {
-                    source = clips[i];
+                    source = sources[i];
                     if (source.clip == null)
                     {//加载source所需要的音频，然后播放
                         time = Time.realtimeSinceStartup;
