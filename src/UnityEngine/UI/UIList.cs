@@ -232,15 +232,15 @@ namespace UnityEngine.UI
 			else
 				cellY = Mathf.FloorToInt((height - padding.vertical+spacing.y+0.001f) / (cellSize.y + spacing.y));
 
-			int cornerX, columnCount, rowCount;
+			int cellsPerLine, columnCount, rowCount;
 			if (this.axis == 0) {
-				// cornerX is cells per line across the scroll direction: with 3, index 7 sits in
+				// cellsPerLine is counted across the scroll direction: with 3, index 7 sits in
 				// line 2, slot 1.
-				cornerX = cellY;
+				cellsPerLine = cellY;
 				columnCount = Mathf.Clamp (cellX, 1, getItemNum());
 				rowCount = Mathf.Clamp (cellY, 1, Mathf.CeilToInt ((float)getItemNum () / cellX));
 			} else {
-				cornerX = cellX;
+				cellsPerLine = cellX;
 				rowCount = Mathf.Clamp (cellY, 1, getItemNum());
 				columnCount = Mathf.Clamp (cellX, 1, Mathf.CeilToInt((float) getItemNum ()  / cellY));
 			}
@@ -295,11 +295,11 @@ namespace UnityEngine.UI
 				int positionX = 0;
 				int positionY=0;
 				if (this.axis == 0) {
-					positionX = i/cornerX;
-					positionY = i%cornerX;
+					positionX = i/cellsPerLine;
+					positionY = i%cellsPerLine;
 				} else {
-					positionX = i%cornerX;
-					positionY = i/cornerX;
+					positionX = i%cellsPerLine;
+					positionY = i/cellsPerLine;
 				}
 				SetChildAlongAxis(item.rectTransform, 0, cellsStartOffset.x + (cellSize[0] + spacing[0]) * positionX, cellSize[0]);
 				SetChildAlongAxis(item.rectTransform, 1, cellsStartOffset.y + (cellSize[1] + spacing[1]) * positionY, cellSize[1]);
