@@ -53,8 +53,8 @@ namespace GameLogic.Map
             cc = Camera.main.gameObject.GetComponent<CameraControl>();
             // Camera limits in world units. Map x times 5.12 is the cell width. Map y times 1.28
             // is half the 2.56 cell height, because each view row covers two map rows.
-            cc.moveHorizontal = new Vector2(control.PlayerControl.mapLimit.MinX * 5.12f, control.PlayerControl.mapLimit.MaxX * 5.12f);
-            cc.moveVertical = new Vector2(control.PlayerControl.mapLimit.MinY * 2.56f / 2f, control.PlayerControl.mapLimit.MaxY * 2.56f / 2f);         
+            cc.moveHorizontal = new Vector2(control.PlayerControl.mapLimit.MinX * MapUtil.tileWidth, control.PlayerControl.mapLimit.MaxX * MapUtil.tileWidth);
+            cc.moveVertical = new Vector2(control.PlayerControl.mapLimit.MinY * MapUtil.tileHeight / 2f, control.PlayerControl.mapLimit.MaxY * MapUtil.tileHeight / 2f);         
             cc.enabled = true;
       
             mapRect = new Rect();
@@ -192,7 +192,7 @@ namespace GameLogic.Map
                 // Straight-line distance in tile coordinates from the selected army tile to the
                 // target. For example, (0,0) to (6,8) is 10.
                 float d = Mathf.Sqrt(Mathf.Pow(p.X-attackRange.p.X,2f) + Mathf.Pow(p.Y-attackRange.p.Y,2f));
-                float limitD = 10;
+                float limitD = MapUtil.limitAttackDistance;
                 if(aTile.TileBattleType == TileBattlePropertyType.BuffAttackDistance)
                 {
                     // The buff raises the limit by a percentage. TileBattleNum 50 gives 10 + 5 =
@@ -485,8 +485,8 @@ namespace GameLogic.Map
             MapTile tile;
             int type;
 
-            float x = 5.12f;
-            float y = 2.56f;
+            float x = MapUtil.tileWidth;
+            float y = MapUtil.tileHeight;
             // Rows run top to bottom, like initMapViewOnce, so vertex slot ver points to the same
             // cell in both methods.
             for (int j = currentViewRect.MaxY -1; j >= currentViewRect.MinY; j--)
@@ -606,8 +606,8 @@ namespace GameLogic.Map
             // vertices and 12 triangle indices per cell.
             int mapTileTotalCount = (currentViewRect.MaxX - currentViewRect.MinX)*(currentViewRect.MaxY - currentViewRect.MinY);
           
-            float tangle = 5.12f;
-            float y = 2.56f;
+            float tangle = MapUtil.tileWidth;
+            float y = MapUtil.tileHeight;
             int totalVertices = mapTileTotalCount*4*2;
             
             Vector3[] vertices = new Vector3[totalVertices];
