@@ -197,7 +197,7 @@ namespace GameLogic.Map
                 {
                     // The buff raises the limit by a percentage. TileBattleNum 50 gives 10 + 5 =
                     // 15.
-                    limitD += limitD * (((float)aTile.TileBattleNum) / 100f);
+                    limitD += limitD * (aTile.TileBattleNum / 100f);
                 }
                 Debug.Log("dis:"+d);
                 Debug.Log("limitDis:"+limitD);
