@@ -606,7 +606,7 @@ namespace GameLogic.Map
             // vertices and 12 triangle indices per cell.
             int mapTileTotalCount = (currentViewRect.MaxX - currentViewRect.MinX)*(currentViewRect.MaxY - currentViewRect.MinY);
           
-            float tangle = MapUtil.tileWidth;
+            float x = MapUtil.tileWidth;
             float y = MapUtil.tileHeight;
             int totalVertices = mapTileTotalCount*4*2;
             
@@ -629,31 +629,31 @@ namespace GameLogic.Map
                     // All quads start with type 0 (zero UVs). Real tiles appear only after
                     // mapViewNoneTileType runs with tile data.
                     tmp = getUV(0);
-                    Vector3 tmpv = new Vector3(i * tangle - tangle/2f, j * y - y/2f, 0);
+                    Vector3 tmpv = new Vector3(i * x - x/2f, j * y - y/2f, 0);
                     vertices[v] = tmpv;
                     uv[v] = tmp[0];
-                    tmpv = new Vector3(i * tangle - tangle/2f, j * y + y/2f, 0);
+                    tmpv = new Vector3(i * x - x/2f, j * y + y/2f, 0);
                     vertices[v+1] = tmpv;
                     uv[v+1] = tmp[1];
-                    tmpv = new Vector3(i * tangle + tangle/2f, j * y + y/2f, 0);
+                    tmpv = new Vector3(i * x + x/2f, j * y + y/2f, 0);
                     vertices[v+2] = tmpv;
                     uv[v+2] = tmp[2];
-                    tmpv = new Vector3(i * tangle + tangle/2f, j * y - y/2f, 0);
+                    tmpv = new Vector3(i * x + x/2f, j * y - y/2f, 0);
                     vertices[v+3] = tmpv;
                     uv[v+3] = tmp[3];
 
                     // The second quad's corners sit half a cell off the first. Its top-left corner
                     // is at the first quad's centre.
-                    tmpv = new Vector3(i * tangle, j * y - y, 0);
+                    tmpv = new Vector3(i * x, j * y - y, 0);
                     vertices[v+4] = tmpv;
                     uv[v+4] = tmp[0];
-                    tmpv = new Vector3(i * tangle, j * y, 0);
+                    tmpv = new Vector3(i * x, j * y, 0);
                     vertices[v+5] = tmpv;
                     uv[v+5] = tmp[1];
-                    tmpv = new Vector3((i+1f) * tangle, j * y, 0);
+                    tmpv = new Vector3((i+1f) * x, j * y, 0);
                     vertices[v+6] = tmpv;
                     uv[v+6] = tmp[2];
-                    tmpv = new Vector3((i+1f) * tangle, (j - 1f) * y, 0);
+                    tmpv = new Vector3((i+1f) * x, (j - 1f) * y, 0);
                     vertices[v+7] = tmpv;
                     uv[v+7] = tmp[3];
 
