@@ -475,8 +475,8 @@ namespace GameLogic.Map
        
             int ver = 0;
             int tri = 0;
-            Vector2[] dx;
-            Vector2[] dy;
+            Vector2[] tileUV;
+            Vector2[] tileOffset;
      
 
             Vector3 meshPoint;
@@ -507,36 +507,36 @@ namespace GameLogic.Map
                         type = mapTileToUVIndex(tile);
                     }
                     // getOffsetByIndex and getUV each return one shared array that the next call
-                    // overwrites. So dy and dx must be read before either method runs again for
-                    // the second quad.
-                    dy = getOffsetByIndex(type);
-                    dx = getUV(type);
+                    // overwrites. So tileOffset and tileUV must be read before either method runs
+                    // again for the second quad.
+                    tileOffset = getOffsetByIndex(type);
+                    tileUV = getUV(type);
                     meshPoint = vertices[ver];
                     // Sprite vertices are in local units around the sprite pivot, so each corner
                     // is the cell origin plus the sprite offset. For example, cell i=2, j=3 starts
                     // at x=10.24, y=7.68.
-                    meshPoint.x = i * x + dy[0].x;
-                    meshPoint.y = j * y + dy[0].y;
+                    meshPoint.x = i * x + tileOffset[0].x;
+                    meshPoint.y = j * y + tileOffset[0].y;
                     vertices[ver] = meshPoint;
-                    uv[ver] = dx[0];
+                    uv[ver] = tileUV[0];
 
                     meshPoint = vertices[ver+1];
-                    meshPoint.x = i * x + dy[1].x;
-                    meshPoint.y = j * y + dy[1].y;
+                    meshPoint.x = i * x + tileOffset[1].x;
+                    meshPoint.y = j * y + tileOffset[1].y;
                     vertices[ver+1] = meshPoint;
-                    uv[ver+1] = dx[1];
+                    uv[ver+1] = tileUV[1];
 
                     meshPoint = vertices[ver+2];
-                    meshPoint.x = i * x + dy[2].x;
-                    meshPoint.y = j * y + dy[2].y;
+                    meshPoint.x = i * x + tileOffset[2].x;
+                    meshPoint.y = j * y + tileOffset[2].y;
                     vertices[ver+2] = meshPoint;
-                    uv[ver+2] = dx[2];
+                    uv[ver+2] = tileUV[2];
 
                     meshPoint = vertices[ver+3];
-                    meshPoint.x = i * x + dy[3].x;
-                    meshPoint.y = j * y + dy[3].y;
+                    meshPoint.x = i * x + tileOffset[3].x;
+                    meshPoint.y = j * y + tileOffset[3].y;
                     vertices[ver+3] = meshPoint;
-                    uv[ver+3] = dx[3];
+                    uv[ver+3] = tileUV[3];
 
                     tile = control.MapControl.getTile(i,j*2-1);
                     if(tile == null)
@@ -547,32 +547,32 @@ namespace GameLogic.Map
                     {
                         type = mapTileToUVIndex(tile);
                     }
-                    dx = getUV(type);
-                    dy = getOffsetByIndex(type);
+                    tileUV = getUV(type);
+                    tileOffset = getOffsetByIndex(type);
                     meshPoint = vertices[ver+4];
                     // The second quad moves by half a cell: +2.56 in x and -1.28 in y.
-                    meshPoint.x = i * x + x/2f + dy[0].x;
-                    meshPoint.y = j * y - y/2f + dy[0].y;
+                    meshPoint.x = i * x + x/2f + tileOffset[0].x;
+                    meshPoint.y = j * y - y/2f + tileOffset[0].y;
                     vertices[ver+4] = meshPoint;
-                    uv[ver+4] = dx[0];
+                    uv[ver+4] = tileUV[0];
 
                     meshPoint = vertices[ver+5];
-                    meshPoint.x = i * x + x/2f + dy[1].x;
-                    meshPoint.y = j * y - y/2f + dy[1].y;
+                    meshPoint.x = i * x + x/2f + tileOffset[1].x;
+                    meshPoint.y = j * y - y/2f + tileOffset[1].y;
                     vertices[ver+5] = meshPoint;
-                    uv[ver+5] = dx[1];
+                    uv[ver+5] = tileUV[1];
 
                     meshPoint = vertices[ver+6];
-                    meshPoint.x = i * x + x/2f + dy[2].x;
-                    meshPoint.y = j * y - y/2f + dy[2].y;
+                    meshPoint.x = i * x + x/2f + tileOffset[2].x;
+                    meshPoint.y = j * y - y/2f + tileOffset[2].y;
                     vertices[ver+6] = meshPoint;
-                    uv[ver+6] = dx[2];
+                    uv[ver+6] = tileUV[2];
 
                     meshPoint = vertices[ver+7];
-                    meshPoint.x = i * x + x/2f + dy[3].x;
-                    meshPoint.y = j * y - y/2f + dy[3].y;
+                    meshPoint.x = i * x + x/2f + tileOffset[3].x;
+                    meshPoint.y = j * y - y/2f + tileOffset[3].y;
                     vertices[ver+7] = meshPoint;
-                    uv[ver+7] = dx[3];
+                    uv[ver+7] = tileUV[3];
            
                     // Two triangles per quad, (0,1,2) and (0,2,3). The winding must match
                     // initMapViewOnce or faces flip.
