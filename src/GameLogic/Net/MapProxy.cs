@@ -178,7 +178,7 @@ namespace GameLogic.Net
             // overwrites the fields.
             points.Add(moveArmySrcPoint.Clone());
             points.Add(moveArmyDestPoint.Clone());
-            new Task(TaskKiller(scMoveArmy.MoveTime + 1, points), true);
+            new Task(refreshAfterMove(scMoveArmy.MoveTime + 1, points), true);
 
             sendGetArmys();
             int dx = moveArmyDestPoint.X - moveArmySrcPoint.X;
@@ -197,7 +197,7 @@ namespace GameLogic.Net
         /// After the move time has passed, refetches armies, then the tiles at both ends one frame
         /// later.
         /// </summary>
-        IEnumerator TaskKiller(float delay, List<Point> points)
+        IEnumerator refreshAfterMove(float delay, List<Point> points)
         {
             yield return new WaitForSeconds(delay);
             sendGetArmys();
