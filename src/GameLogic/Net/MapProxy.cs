@@ -185,11 +185,11 @@ namespace GameLogic.Net
             int dy = moveArmyDestPoint.Y - moveArmySrcPoint.Y;
             // Task progress is the straight-line tile distance rounded; for example, dx 3 and dy 4
             // give 5.
-            int speed = System.Convert.ToInt32(Mathf.Sqrt(dx * dx + dy * dy));
-            if (speed > 0)
+            int distance = System.Convert.ToInt32(Mathf.Sqrt(dx * dx + dy * dy));
+            if (distance > 0)
             {
 
-                DailyTaskManager.current.addTaskDataNum(speed, GameLib.Data.DailyTaskType.MoveArmy);
+                DailyTaskManager.current.addTaskDataNum(distance, GameLib.Data.DailyTaskType.MoveArmy);
             }
         }
 
