@@ -207,14 +207,14 @@ namespace GameLogic.Net
 
         private void moveMapTile(GameMsg msg)
         {
-            ScMoveMapTile scModifyMapTile = msg.ScMoveMapTile;
-            MapControl.updateMapTiles(scModifyMapTile.Tiles);
+            ScMoveMapTile scMoveMapTile = msg.ScMoveMapTile;
+            MapControl.updateMapTiles(scMoveMapTile.Tiles);
         }
 
         private void modifyMapData(GameMsg msg)
         {
-            ScGetMapTiles scModifyMapTile = msg.ScGetMapTiles;
-            MapControl.updateMapTiles(scModifyMapTile.MapData.TileList);
+            ScGetMapTiles scGetMapTiles = msg.ScGetMapTiles;
+            MapControl.updateMapTiles(scGetMapTiles.MapData.TileList);
             EventCenter.dispatchEvent("updateSelfTiles");
         }
 
