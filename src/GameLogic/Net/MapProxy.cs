@@ -33,7 +33,7 @@ namespace GameLogic.Net
         GameMsgType.ScGetMapTilesType.ToString() ,
         GameMsgType.ScCollectResType.ToString() ,
         GameMsgType.ScExchangeArmyType.ToString() ,
-        ProxyEvent.updateArmy.ToString() ,
+        ProxyEvent.updateArmy ,
         GameMsgType.ScArmyMoveSpeedUpType.ToString() ,
       };
         }
