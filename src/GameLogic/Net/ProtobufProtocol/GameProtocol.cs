@@ -47,18 +47,18 @@ namespace GameLogic.Net.ProtobufProtocol
                     // Successful messages are sent under their MsgType name. Nonzero codes go to
                     // one shared error event instead.
                     if (gameMsg.ErrorCode == 0)
-                        EventCenter.dispatchEvent(gameMsg.MsgType.ToString(), (Object)gameMsg);
+                        EventCenter.dispatchEvent(gameMsg.MsgType.ToString(), gameMsg);
                     else
-                        EventCenter.dispatchEvent(EventConst.GameMsgErrorCode, (object)gameMsg.ErrorCode);
+                        EventCenter.dispatchEvent(EventConst.GameMsgErrorCode, gameMsg.ErrorCode);
                 }
                 else
-                    EventCenter.dispatchEvent(EventConst.ProtocolDecodeError, (Object)buffer);
+                    EventCenter.dispatchEvent(EventConst.ProtocolDecodeError, buffer);
             }
             catch (Exception ex)
             {
                 // Parse failures raise the same decode-error event instead of throwing into the
                 // socket loop.
-                EventCenter.dispatchEvent(EventConst.ProtocolDecodeError, (Object)ex);
+                EventCenter.dispatchEvent(EventConst.ProtocolDecodeError, ex);
             }
         }
 
