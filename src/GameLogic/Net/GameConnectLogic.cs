@@ -26,7 +26,7 @@ namespace GameLogic.Net
         public static void connect(string ip, string port)
         {
             // The protocol is set before connecting so the first bytes are framed by GameProtocol.
-            GameLib.Net.NetManager.changeProtocol((GameLib.Net.ClientSocket.IProtocol)new ProtobufProtocol.GameProtocol());
+            GameLib.Net.NetManager.changeProtocol(new ProtobufProtocol.GameProtocol());
             GameLib.Net.NetManager.GameSocketStatsCallBack = socketStatsFun;
             // Removing first keeps the handler from being added twice when connect runs again
             // after a reconnect.
