@@ -208,11 +208,11 @@ namespace GameLogic.Net
                 int progress = PlayerControl.getWeekRewardProgress();
                 // One bit per weekday; for example Wednesday is 3, giving 1 << 3 = 8, and bit 0 is
                 // never used.
-                int day1 = 1 << currenDay;
+                int dayBit = 1 << currenDay;
                 // A reply for a day already claimed is ignored, so the reward is not paid twice.
-                if ((progress & day1) == 0)//预防重复
+                if ((progress & dayBit) == 0)//预防重复
                 {
-                    progress = progress | day1;
+                    progress = progress | dayBit;
                     PlayerControl.updateWeekRewardProgress(progress);
                     //配本数据
                     PBData pbData = DataManager.getData("LoadPBData") as PBData;
