@@ -121,7 +121,7 @@ namespace GameLogic.control
                 }
                 else
                 {
-                    if (list[i].Status == 2)
+                    if (list[i].Status == ArmyStatus.Collect)
                     {
                         EventCenter.dispatchEvent("tileStatusChange", list[i]);
                     }
