@@ -32,27 +32,27 @@ namespace GameLib.Net
 
         public void clear()
         {
-            string[] nes = getEventTypes();
-            if (nes == null)
+            string[] eventTypes = getEventTypes();
+            if (eventTypes == null)
             {
                 return;
             }
-            for (int i = 0; i < nes.Length; i++)
+            for (int i = 0; i < eventTypes.Length; i++)
             {
-                EventCenter.removeListener(nes[i], receive);
+                EventCenter.removeListener(eventTypes[i], receive);
             }
         }
 
         protected void init()
         {
-            string[] nes = getEventTypes();
-            if (nes == null)
+            string[] eventTypes = getEventTypes();
+            if (eventTypes == null)
             {
                 return;
             }
-            for (int i = 0; i < nes.Length; i++)
+            for (int i = 0; i < eventTypes.Length; i++)
             {
-                EventCenter.addListener(nes[i], receive);
+                EventCenter.addListener(eventTypes[i], receive);
             }
         }
     }
