@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 /// <summary>
-/// Button that opens the discovery screen; the handler name does not match the screen it opens.
+/// Button that opens the discovery screen.
 /// </summary>
 public class DiscoveryBtn:MonoBehaviour
 {
@@ -12,15 +12,15 @@ public class DiscoveryBtn:MonoBehaviour
    
     void Awake()
     {
-        discoveryBtn.onClick.AddListener(openVipUIFun);
+        discoveryBtn.onClick.AddListener(openDiscoveryUIFun);
     }
 
     void OnDestroy()
     {
-        discoveryBtn.onClick.RemoveListener(openVipUIFun);
+        discoveryBtn.onClick.RemoveListener(openDiscoveryUIFun);
     }
 
-    void openVipUIFun()
+    void openDiscoveryUIFun()
     {
         UIManager.openUI("discoveryUI");
     }
