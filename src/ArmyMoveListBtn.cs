@@ -9,17 +9,17 @@ public class ArmyMoveListBtn : MonoBehaviour {
 	// Use this for initialization
 
 	void Awake () {
-		btn.onClick.AddListener (openBagUIFun);
+		btn.onClick.AddListener (openArmyMoveListUIFun);
 	}
 	
 	void OnDestroy () {
-		btn.onClick.RemoveListener (openBagUIFun);
+		btn.onClick.RemoveListener (openArmyMoveListUIFun);
 	}
 	
 	/// <summary>
-	/// Despite its name, this handler opens the marching army list.
+	/// Opens the marching army list.
 	/// </summary>
-	private void openBagUIFun(){
+	private void openArmyMoveListUIFun(){
 		UIManager.openUI("armyMoveListUI");
 	}
 
