@@ -14,14 +14,14 @@ public class BossBattleBtn : MonoBehaviour {
 	// Use this for initialization
 
 	void Awake () {
-		btn.onClick.AddListener (openBagUIFun);
+		btn.onClick.AddListener (openBossBattleFun);
 	}
 	
 	void OnDestroy () {
-		btn.onClick.RemoveListener (openBagUIFun);
+		btn.onClick.RemoveListener (openBossBattleFun);
 	}
 	
-	private void openBagUIFun(){
+	private void openBossBattleFun(){
 		DateTime serverDate = LibUtil.ConvertIntDateTime (PlayerControl.serverTime); 
 		// The boss battle window is 12:00 to 12:30 on the server's calendar day. Inside it the
 		// button joins directly; outside it the button opens the join screen.
