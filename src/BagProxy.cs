@@ -60,8 +60,8 @@ public class BagProxy : BaseProxy
         ItemConfig itemConfig = data.GetItemConfig(ret.ItemId);
         if (itemConfig != null)
         {
-            // Type 4 is equipment, which is added to the player directly.
-            if (itemConfig.ItemType == 4) //装备
+            // Equipment is added to the player directly.
+            if (itemConfig.ItemType == (int)ItemType.ItemEquipment) //装备
             {
                 EquipmentConfig equipmentConfig = data.GetEquipmentConfig(itemConfig.ItemDataId);
                 if (equipmentConfig != null)
@@ -69,7 +69,7 @@ public class BagProxy : BaseProxy
                     PlayerControl.addEquipment(equipmentConfig.EType, equipmentConfig.Id);
                 }
             }
-            else if (itemConfig.ItemType == 1)//资源包
+            else if (itemConfig.ItemType == (int)ItemType.ItemRes)//资源包
             {
                 ResBagConfig resBagConfig = data.GetResBagConfig(itemConfig.ItemDataId);
                 if (resBagConfig != null)
