@@ -272,7 +272,7 @@ public class AgentManager : MonoBehaviour
         }
 
         // 2 means the enemy side won, 1 means own side.
-        int winnerTeam = (loserTeam == Team.self) ? 2 : 1;
+        int winnerTeam = (loserTeam == Team.self) ? (int)Team.enemy : (int)Team.self;
 
         GameLogic.Net.Protocol.Soldier deadSold;
         GameLogic.Net.Protocol.Army deadSelf = new GameLogic.Net.Protocol.Army();
