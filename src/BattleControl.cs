@@ -194,7 +194,7 @@ public class BattleControl
         FightRequest fullPacket = new FightRequest();
         fullPacket.Exp = 9999;
         fullPacket.Gold = 99999;
-        fullPacket.Status = 1;
+        fullPacket.Status = (int)BattleStatus.win;
         data.Request = fullPacket;
     }
 
