@@ -36,7 +36,7 @@ public abstract class Agent : MonoBehaviour
                 m_hp = 0;
                 isDead = true;
             }
-            dispatchEvent("hp", (float)m_hp / (float)m_maxHp);
+            dispatchEvent("hp", (float)m_hp / m_maxHp);
             // The "hp" event goes out before dead(), so the bar reaches zero before the object is
             // destroyed.
             if (isDead)

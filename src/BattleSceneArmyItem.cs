@@ -54,7 +54,7 @@ public class BattleSceneArmyItem : MonoBehaviour
 	{
 		// The caller must already have reduced Hp. A MaxHp of zero gives a float division by zero
 		// here.
-		float percent = (float)data.Hp / (float)data.MaxHp;
+		float percent = (float)data.Hp / data.MaxHp;
 		hpBar.fillAmount = percent;
 
 		transform.DOShakePosition( 0.5f, Vector3.right * 20, 10, 90, false, true ).SetEase( Ease.OutElastic );
@@ -73,7 +73,7 @@ public class BattleSceneArmyItem : MonoBehaviour
 		{
 			// The remaining count is Hp divided by the HP per unit, truncated. For example, MaxHp
 			// 1000, MaxNum 10 and Hp 450 give 4.
-			int num = (int)(data.Hp / ((float)data.MaxHp / (float)data.MaxNum));
+			int num = (int)(data.Hp / ((float)data.MaxHp / data.MaxNum));
 			numText.text = num.ToString();
 		}
 	}

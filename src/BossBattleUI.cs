@@ -82,7 +82,7 @@ public class BossBattleUI : UIView
 		ranks.setRank(scDamageBoss.RankPlayers);
 		// The bar's fill is BossHp divided by maxBossHp; for example, 250000 of 1000000 gives a
 		// fill of 0.25.
-		bossHpBar.fillAmount = (float)scDamageBoss.BossHp / (float)maxBossHp;
+		bossHpBar.fillAmount = (float)scDamageBoss.BossHp / maxBossHp;
 		bossHpText.text = string.Format("{0}/{1}", scDamageBoss.BossHp, maxBossHp);
 		PBData pBData = getConfigData("LoadPBData") as PBData;
 		BossDamageConfig bossDamageConfig = pBData.GetBossDamageConfig(_currentDamageId);
@@ -106,7 +106,7 @@ public class BossBattleUI : UIView
 		showAtk9Btn.setData(_currentDamageId);
 		totalDamage = scJoinBossBattle.SelfTotalDamage;
 		ranks.setRank(scJoinBossBattle.RankPlayers);
-		bossHpBar.fillAmount = (float)scJoinBossBattle.BossHp / (float)maxBossHp;
+		bossHpBar.fillAmount = (float)scJoinBossBattle.BossHp / maxBossHp;
 		bossHpText.text = string.Format("{0}/{1}", scJoinBossBattle.BossHp, maxBossHp);
 		totalAttackText.text = this.GetLang("bossDamage_totalDamageText") + scJoinBossBattle.SelfTotalDamage;
 		label.text = this.GetLang("bossDamage_label");

@@ -78,7 +78,7 @@ public class CameraControl : MonoBehaviour
 
         if (autoScrollVelocity.magnitude > 0)
         {
-            autoScrollDelayTime = autoScrollDelayTime + (float)Time.deltaTime;
+            autoScrollDelayTime = autoScrollDelayTime + Time.deltaTime;
             // Braking builds up over 0.5 s: at 0.25 s it is at half strength.
             float _accelerate = Mathf.Clamp01(autoScrollDelayTime * 2);
             float _v = autoScrollVelocity.magnitude / autoScrollMaxVelocity;

@@ -61,7 +61,7 @@ public class InitUI : MonoBehaviour{
 		int num = (int)data;
 		// Example: 40 to load and 10 remaining gives 30/40, fill 0.75. This divides by zero if the
 		// start event sent 0.
-		progressBar.fillAmount = (float)(needLoadResNum-num)/(float)needLoadResNum;
+		progressBar.fillAmount = (float)(needLoadResNum-num)/needLoadResNum;
 		barText.text = string.Format("game load res:{0}/{1}",(needLoadResNum-num),needLoadResNum);
 	}
 
