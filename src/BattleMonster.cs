@@ -29,9 +29,9 @@ public class BattleMonster
     /// </summary>
     public MapMonster getDeadMonster()
     {
-        MapMonster _soldier = data.Clone();
-        _soldier.Num = num;
-        return _soldier;
+        MapMonster _monster = data.Clone();
+        _monster.Num = num;
+        return _monster;
     }
 
     /// <summary>
