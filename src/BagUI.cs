@@ -48,9 +48,9 @@ public class BagUI : UIView {
 		PBData pbData = getConfigData ("LoadPBData") as PBData;
 		if (list != null) {
 			for (int i = 0; i < list.Count; i++) {
-				ItemConfig itemData = pbData.GetItemConfig (ret.ItemId);
-				if (itemData != null) {
-					if (itemData.ItemType != (int)ItemType.ItemEquipment && list [i].Id == ret.ItemId) {
+				ItemConfig itemConfig = pbData.GetItemConfig (ret.ItemId);
+				if (itemConfig != null) {
+					if (itemConfig.ItemType != (int)ItemType.ItemEquipment && list [i].Id == ret.ItemId) {
 						list [i].Num -= ret.Num;
 					}
 					// At most one entry is removed per result. The loop stops right after
