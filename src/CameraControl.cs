@@ -223,11 +223,11 @@ public class CameraControl : MonoBehaviour
 
         float leftLimit = moveHorizontal.x + w;
         float rightLimit = moveHorizontal.y - w;
-        float botamLimit = moveVertical.y - h;
-        float topLimit = moveVertical.x + h;
+        float topLimit = moveVertical.y - h;
+        float bottomLimit = moveVertical.x + h;
         Vector3 newPos = transform.position;
         newPos.x = Mathf.Clamp(newPos.x, leftLimit, rightLimit);
-        newPos.y = Mathf.Clamp(newPos.y, topLimit, botamLimit);
+        newPos.y = Mathf.Clamp(newPos.y, bottomLimit, topLimit);
         transform.position = newPos;
     }
 }
