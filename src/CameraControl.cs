@@ -148,9 +148,9 @@ public class CameraControl : MonoBehaviour
         // Uses the delta from the swipe start, not per frame, added to the camera position at the
         // start, so no drift builds up.
         Vector2 currentWorldPos = camera.ScreenToWorldPoint(gesture.currentPosition);
-        Vector2 lastWorldPos = camera.ScreenToWorldPoint(gesture.startPosition);
+        Vector2 startWorldPos = camera.ScreenToWorldPoint(gesture.startPosition);
 
-        Vector2 deltaPos = currentWorldPos - lastWorldPos;
+        Vector2 deltaPos = currentWorldPos - startWorldPos;
         curCameraPos.x = moveStartPos.x - deltaPos.x;
         curCameraPos.y = moveStartPos.y - deltaPos.y;
         targetPos = curCameraPos;
