@@ -384,15 +384,15 @@ public class BattleSceneUI : UIView
     /// </summary>
     GameObject getMinX()
     {
-        float max = 1000000;
+        float min = 1000000;
         GameObject result = null;
         for( int i = 0; i < enemyFightUnitItems.Count; i++ )
         {
             var item = enemyFightUnitItems[i];
             var pos = item.transform.position;
-            if( pos.x < max )
+            if( pos.x < min )
             {
-                max = pos.x;
+                min = pos.x;
                 result = item.gameObject;
             }
         }
