@@ -115,7 +115,7 @@ public class BattleSceneUI : UIView
     /// </summary>
     IEnumerator play( int round )
     {
-        yield return playerRound( round );
+        yield return playRound( round );
         Debug.Log( "展示战斗奖励" );
         result.gameObject.SetActive( true );
         result.setData( BattleControl.getRewardData() );
@@ -127,7 +127,7 @@ public class BattleSceneUI : UIView
     /// entity and each following one until BattleControl has none left. Each further round recurses
     /// with round + 1, which is also the banner sprite index.
     /// </summary>
-    IEnumerator playerRound( int round )
+    IEnumerator playRound( int round )
     {
         roundEffect.gameObject.SetActive( true );
         float delay = roundEffect.play( round );
@@ -144,7 +144,7 @@ public class BattleSceneUI : UIView
         while( BattleControl.TrunNextRound() )
         {
             round++;
-            yield return playerRound( round );
+            yield return playRound( round );
         }
     }
 
