@@ -134,11 +134,11 @@ public class BattleSceneUI : UIView
         yield return new WaitForSeconds( delay );
         roundEffect.gameObject.SetActive( false );
 
-        yield return playerFightEntity();
+        yield return playFightEntity();
 
         while( BattleControl.TurnNextFightEntity() != null )
         {
-            yield return playerFightEntity();
+            yield return playFightEntity();
         }
 
         while( BattleControl.TrunNextRound() )
@@ -148,7 +148,7 @@ public class BattleSceneUI : UIView
         }
     }
 
-    IEnumerator playerFightEntity()
+    IEnumerator playFightEntity()
     {
         yield return selfToFightEffect();
         yield return enemyToFightEffect();
