@@ -202,10 +202,10 @@ public abstract class Agent : MonoBehaviour
         Agent agent;
 
         checkPos = transform.position + dir.normalized * 1.2f;
-        bool f = false;
+        bool aheadBlocked = false;
 
-        bool ff = false;
-        bool fff = false;
+        bool leftBlocked = false;
+        bool rightBlocked = false;
 
         float curDist = 0.5f;
         float eachDis = 0.5f;
@@ -218,29 +218,29 @@ public abstract class Agent : MonoBehaviour
             checkPos = transform.position + dir.normalized * curDist;
             curDis = Vector3.Distance(checkPos, agent.transform.position);
             if (curDis < eachDis)
-                f = true;
+                aheadBlocked = true;
 
             checkPos = transform.position + Quaternion.Euler(0, 0, 70) * dir.normalized * curDist;
             curDis = Vector3.Distance(checkPos, agent.transform.position);
             if (curDis < eachDis)
-                ff = true;
+                leftBlocked = true;
 
             checkPos = transform.position + Quaternion.Euler(0, 0, -70) * dir.normalized * curDist;
             curDis = Vector3.Distance(checkPos, agent.transform.position);
             if (curDis < eachDis)
-                fff = true;
+                rightBlocked = true;
         }
 
-        if (!f)
+        if (!aheadBlocked)
         {
             // Moves one frame's worth of distance: moveSpeed 2 at deltaTime 0.02 gives 0.04 units.
             m_velocity = dir.normalized * m_moveSpeed * Time.deltaTime;
         }
-        else if (!ff)
+        else if (!leftBlocked)
         {
             m_velocity = Quaternion.Euler(0, 0, 70) * dir.normalized * m_moveSpeed * Time.deltaTime;
         }
-        else if (!fff)
+        else if (!rightBlocked)
         {
             m_velocity =  Quaternion.Euler(0, 0, -70) * dir.normalized * m_moveSpeed * Time.deltaTime;
         }
