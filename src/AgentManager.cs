@@ -234,8 +234,8 @@ public class AgentManager : MonoBehaviour
     /// </summary>
     public void removeAgent(Agent a)
     {
-        bool f = selfAgents.Remove(a);
-        if (!f)
+        bool removed = selfAgents.Remove(a);
+        if (!removed)
         {
             enemyAgents.Remove(a);
         }
