@@ -259,7 +259,7 @@ public class AgentManager : MonoBehaviour
     public void battleFinish(Team loserTeam)
     {
         // Battle length is rounded to whole seconds.
-        int result = Convert.ToInt32(Time.realtimeSinceStartup - startFightTime);
+        int fightTime = Convert.ToInt32(Time.realtimeSinceStartup - startFightTime);
         // The fallen flag is already out of its list here, so only survivors get stopped.
         for (int i = 0; i < selfAgents.Count; i++)
         {
