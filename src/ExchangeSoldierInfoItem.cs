@@ -65,10 +65,9 @@ public class ExchangeSoldierInfoItem:UIListItem {
         this.collectText.text = string.Format(pbData.getLanguage("collectSpeed"), soldierInfo.CollectResSpeed + "/h");
         this.goldText.text = string.Format(pbData.getLanguage("needGold"), soldierInfo.ProduceNeedGold);
         this.playerLvText.text = string.Format(pbData.getLanguage("needPlayerlv"), soldierInfo.PlayerLimitLv);
-		var resType=soldierInfo.ProduceNeedResType;
 		// Only the first two comma-separated entries are shown; a config with fewer than two
 		// entries throws here, and extra entries are not displayed.
-		string[] resTypeStrs=resType.Split(new char[]{','});
+		string[] resTypeStrs=soldierInfo.ProduceNeedResType.Split(new char[]{','});
 		int index=System.Convert.ToInt32(resTypeStrs[0]);
 		ResType type=(ResType)index;
 		// The enum name with a lower-case first letter ("ironOre") is the language key for the

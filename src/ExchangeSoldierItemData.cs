@@ -17,8 +17,7 @@ public class ExchangeSoldierItemData{
 	/// pairwise by index.
 	/// </summary>
 	public List<ResType> getCostResTyps(){
-		string tempStr=info.ProduceNeedResType;
-		string[] resStrings=tempStr.Split (new char[]{ ',' });
+		string[] resStrings=info.ProduceNeedResType.Split (new char[]{ ',' });
 		ResTypes.Clear ();
 		for (int i = 0; i < resStrings.Length; i++) {
 			ResTypes.Add ((ResType)System.Convert.ToInt32 (resStrings [i]));
@@ -27,8 +26,7 @@ public class ExchangeSoldierItemData{
 	}
 
 	public List<uint> getCostResNum(){
-		string tempStr=info.ProduceNeedResNumber;
-		string[] resNum1=tempStr.Split (new char[]{ ',' });
+		string[] resNum1=info.ProduceNeedResNumber.Split (new char[]{ ',' });
 		resNum.Clear ();
 		for (int i = 0; i < resNum1.Length; i++) {
 			// Per-unit cost scales with the soldier level, e.g. "10,20" at Lv 3 gives 30 and 60.
