@@ -26,11 +26,11 @@ public class ExchangeSoldierItemData{
 	}
 
 	public List<uint> getCostResNum(){
-		string[] resNum1=info.ProduceNeedResNumber.Split (new char[]{ ',' });
+		string[] resNumStrings=info.ProduceNeedResNumber.Split (new char[]{ ',' });
 		resNum.Clear ();
-		for (int i = 0; i < resNum1.Length; i++) {
+		for (int i = 0; i < resNumStrings.Length; i++) {
 			// Per-unit cost scales with the soldier level, e.g. "10,20" at Lv 3 gives 30 and 60.
-			resNum. Add (System.Convert.ToUInt32(resNum1 [i])*(uint)data.Lv);
+			resNum. Add (System.Convert.ToUInt32(resNumStrings [i])*(uint)data.Lv);
 		}
 		return resNum;
 	}
