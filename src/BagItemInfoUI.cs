@@ -35,7 +35,6 @@ public class BagItemInfoUI : MonoBehaviour {
 	/// for the same event having lowered that count.
 	/// </summary>
 	void updateFun (string eventName, object data) {
-		ScUseItem ret = data as ScUseItem;
 		if (this.data.Num <= 0) {
 			gameObject.SetActive (false);
 		}
