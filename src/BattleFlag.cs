@@ -30,7 +30,7 @@ public class BattleFlag
 
         var obj = AssetBundleLoader.Load<GameObject>(null, abName);
 
-        var go = GameObject.Instantiate(obj) as GameObject;
+        var go = GameObject.Instantiate(obj);
 
         // Registers the instance against its bundle so the loader can track references to the
         // loaded asset.

@@ -55,7 +55,7 @@ public class BattleMonster
 
         var obj = AssetBundleLoader.Load<GameObject>(null, abName);
 
-        var go = GameObject.Instantiate(obj) as GameObject;
+        var go = GameObject.Instantiate(obj);
 
         AssetBundleLoader.setReferenceGameObject(go, abName);
 
