@@ -241,7 +241,7 @@ public class AgentManager : MonoBehaviour
         }
         if (a is FlagAgent)
         {
-            battleFinish((a as FlagAgent).selfTeam);
+            battleFinish(a.selfTeam);
         }
         Destroy(a.gameObject);
     }
