@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 /// <summary>
-/// Button that opens the space screen. The handler name does not match the screen it opens.
+/// Button that opens the space screen.
 /// </summary>
 public class TileListBtn:MonoBehaviour
 {
@@ -12,15 +12,15 @@ public class TileListBtn:MonoBehaviour
 
     void Awake()
     {
-        btn.onClick.AddListener(openBagUIFun);
+        btn.onClick.AddListener(openSpaceUIFun);
     }
 
     void OnDestroy()
     {
-        btn.onClick.RemoveListener(openBagUIFun);
+        btn.onClick.RemoveListener(openSpaceUIFun);
     }
 
-    void openBagUIFun()
+    void openSpaceUIFun()
     {
         UIManager.openUI("spaceUI");
     }
