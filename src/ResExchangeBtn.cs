@@ -4,8 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 /// <summary>
-/// Button that opens the resource exchange screen. The handler name does not match the screen it
-/// opens.
+/// Button that opens the resource exchange screen.
 /// </summary>
 public class ResExchangeBtn:MonoBehaviour
 {
@@ -13,15 +12,15 @@ public class ResExchangeBtn:MonoBehaviour
 
     void Awake()
     {
-        btn.onClick.AddListener(openBagUIFun);
+        btn.onClick.AddListener(openResExchangeUIFun);
     }
 
     void OnDestroy()
     {
-        btn.onClick.RemoveListener(openBagUIFun);
+        btn.onClick.RemoveListener(openResExchangeUIFun);
     }
 
-    void openBagUIFun()
+    void openResExchangeUIFun()
     {
         UIManager.openUI("resExchangeUI");
     }
