@@ -4,8 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 /// <summary>
-/// Button that opens the resource turntable screen. The handler name does not match the screen it
-/// opens.
+/// Button that opens the resource turntable screen.
 /// </summary>
 public class ResTurntableBtn:MonoBehaviour
 {
@@ -13,15 +12,15 @@ public class ResTurntableBtn:MonoBehaviour
 
     void Awake()
     {
-        btn.onClick.AddListener(openBagUIFun);
+        btn.onClick.AddListener(openResTurntableUIFun);
     }
 
     void OnDestroy()
     {
-        btn.onClick.RemoveListener(openBagUIFun);
+        btn.onClick.RemoveListener(openResTurntableUIFun);
     }
 
-    void openBagUIFun()
+    void openResTurntableUIFun()
     {
         UIManager.openUI("resTurntableUI");
     }
