@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 /// <summary>
-/// Button that opens the rule screen; the field and handler names speak of vip.
+/// Button that opens the rule screen; the field name speaks of vip.
 /// </summary>
 public class RuleBtn:MonoBehaviour
 {
@@ -12,15 +12,15 @@ public class RuleBtn:MonoBehaviour
    
     void Awake()
     {
-        vipBtn.onClick.AddListener(openVipUIFun);
+        vipBtn.onClick.AddListener(openRuleUIFun);
     }
 
     void OnDestroy()
     {
-        vipBtn.onClick.RemoveListener(openVipUIFun);
+        vipBtn.onClick.RemoveListener(openRuleUIFun);
     }
 
-    void openVipUIFun()
+    void openRuleUIFun()
     {
         UIManager.openUI("ruleUI");
     }
