@@ -11,7 +11,7 @@ public class SpriteAnimation : MonoBehaviour
     public bool isLoop;
 
     private float _time;
-    private bool isPlayer = true;
+    private bool isPlaying = true;
 
     public System.Action playCompleteCallBack;
 
@@ -22,7 +22,7 @@ public class SpriteAnimation : MonoBehaviour
     /// </summary>
     public void play()
     {
-        isPlayer = true;
+        isPlaying = true;
         sr.sprite = atlas.GetSprite(frames[0]);
 
         _time = 0;
@@ -31,7 +31,7 @@ public class SpriteAnimation : MonoBehaviour
 
     void Update()
     {
-        if (!isPlayer)
+        if (!isPlaying)
         {
             return;
         }
@@ -54,9 +54,9 @@ public class SpriteAnimation : MonoBehaviour
             }
             else
             {
-                isPlayer = false;
+                isPlaying = false;
                 // Non-looping play holds on the last frame and fires the callback once, since
-                // isPlayer stays false until play() is called again.
+                // isPlaying stays false until play() is called again.
                 frame = frames.Count - 1;
                 if (playCompleteCallBack != null)
                 {
