@@ -31,7 +31,7 @@ public class MoveArmyUI:UIView
     public UIList tileList;
     public UIList soldierList;
 
-    private Point p;
+    private Point destPoint;
     private Point srcPoint;
     private Army selectArmy;
 
@@ -76,9 +76,9 @@ public class MoveArmyUI:UIView
         {
             return; 
         }
-        // p is only set by the destination event, so pressing OK before that event arrives reaches
-        // this line with p unset.
-        if(srcPoint.X==p.X&&srcPoint.Y==p.Y)
+        // destPoint is only set by the destination event, so pressing OK before that event arrives
+        // reaches this line with destPoint unset.
+        if(srcPoint.X==destPoint.X&&srcPoint.Y==destPoint.Y)
         {
             return; 
         }
@@ -110,7 +110,7 @@ public class MoveArmyUI:UIView
             }
         }
      
-        mp.sendMoveArmy(srcPoint,p,army);
+        mp.sendMoveArmy(srcPoint,destPoint,army);
 
     }
     public override void langChangeFun (string eventName, object arg1)
@@ -126,14 +126,14 @@ public class MoveArmyUI:UIView
             armyPosText.text=this.GetLang ("armyPoint") + ":"+selectArmy.Pos.X+"_"+selectArmy.Pos.Y;
         } 
     
-        // This also reads p, so a language change before any destination event reaches this line
-        // with p unset.
-        destText.text=this.GetLang ("destPoint") + ":"+p.X+"_"+p.Y;
+        // This also reads destPoint, so a language change before any destination event reaches this
+        // line with destPoint unset.
+        destText.text=this.GetLang ("destPoint") + ":"+destPoint.X+"_"+destPoint.Y;
     }
     void updateDestPointFun(string eventName,object data)
     {
-        p=data as Point;
-        destText.text=this.GetLang ("destPoint") + ":"+p.X+"_"+p.Y;
+        destPoint=data as Point;
+        destText.text=this.GetLang ("destPoint") + ":"+destPoint.X+"_"+destPoint.Y;
     }
     /// <summary>
     /// Choosing another army returns every old container to the pool and starts each soldier type
