@@ -44,7 +44,7 @@ public class test : MonoBehaviour {
 	/// Casts rays through the midpoints of the left, right, bottom and top screen edges and draws
 	/// the rectangle they bound on the ground.
 	/// </summary>
-	void test1 () {
+	void drawVisibleGround () {
 		Ray ray = Camera.main.ScreenPointToRay (new Vector3(Screen.width/2, Screen.height/2, 0));
 		// This replaces the center ray before it is used, so only the four edge rays reach the
 		// plane.
@@ -104,7 +104,7 @@ public class test : MonoBehaviour {
 	/// Runs every frame because Debug.DrawRay and Debug.DrawLine last only one frame by default.
 	/// </summary>
 	void Update () {
-		test1 ();
+		drawVisibleGround ();
 	}
 	/// <summary>
 	/// Stops the shared client when the application quits.
