@@ -33,7 +33,7 @@ public class ShowGamePrompt : UIView {
     public void showTextFun(string eventName, object data)
     {
         string d = data as string;
-        GameObject tm = GameObject.Instantiate(tmp) as GameObject;
+        GameObject tm = GameObject.Instantiate(tmp);
         tm.transform.SetParent(this.transform, false);
         tm.SetActive(true);
         Text t = tm.GetComponent<Text>();
@@ -59,7 +59,7 @@ public class ShowGamePrompt : UIView {
     void showFun(string eventName, object data)
     {
         string d = data as string;
-        GameObject tm = GameObject.Instantiate(tmp) as GameObject;
+        GameObject tm = GameObject.Instantiate(tmp);
         tm.transform.SetParent(this.transform, false);
         tm.SetActive(true);
         Text t = tm.GetComponent<Text>();

@@ -178,7 +178,7 @@ public class ShowRewardUI : UIView {
         {
             for (int i = 0; i < show.items.Count; i++)
             {
-                GameObject temp = GameObject.Instantiate(itemTemp.gameObject) as GameObject;
+                GameObject temp = GameObject.Instantiate(itemTemp.gameObject);
                 temp.transform.SetParent(itemParent, false);
                 temp.SetActive(true);
                 ShowRewardItem item = temp.GetComponent<ShowRewardItem>();

@@ -42,7 +42,7 @@ public class SoldierSkill_1002 : BaseSkill
         // registered with the loader.
         string path = "assets/gamelogic/res/prefab/battle/skill/skill_1002.prefab";
         GameObject asset = AssetBundleLoader.Load<GameObject>(null, path);
-        GameObject projectile = (GameObject)GameObject.Instantiate(asset);
+        GameObject projectile = GameObject.Instantiate(asset);
         AssetBundleLoader.setReferenceGameObject(projectile, path);
         projectile.transform.SetParent(null, false);
         AttackObject_1002 attackObject = projectile.GetComponent<AttackObject_1002>();
