@@ -45,7 +45,7 @@ public class MoveArmySoldierInfoItem:UIListItem {
 		// value only once a change event fires.
 		this.numText.text="0/"+soldier.Num;
 		// A zero soldier count divides by zero here and yields a non-number.
-		this.numBar.value = (float)sc.num / (float)soldier.Num;
+		this.numBar.value = (float)sc.num / soldier.Num;
 		this.iconImage.sprite=ta.getSpriteByName(soldier.Id.ToString());
 		this.descText.text = pbData.getLanguage(soldierInfo.Desc);
 	}

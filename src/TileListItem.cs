@@ -31,7 +31,7 @@ public class TileListItem : UIListItem
     public override void SetData<T>(T data)
     {
         tile = data as MapTile;
-        Point pt = tile.Position as Point;
+        Point pt = tile.Position;
         icon.sprite = getSpriteByTileType();
         string targetStr = string.Empty;
 
