@@ -80,17 +80,15 @@ public class MailContentUI: UIView{
 			PBData pd =  getConfigData("LoadPBData") as PBData;
 			// Without a head the content is shown as it came.
 			if(head != null && head.MailType == 2){
-				string s = body.Content;
 				// Battle mail content is a comma list whose first three fields fill the
 				// fightMail_content format.
-				string[] sArray = s.Split(new char[]{','});
+				string[] sArray = body.Content.Split(new char[]{','});
 				contentText.text = string.Format(this.GetLang("fightMail_content"),sArray[0],sArray[1],sArray[2]);
 			}
 			else if(head != null && head.MailType == 3){
-				string s = body.Content;
 				// Item mail: field 0 picks the language key suffix, field 1 is the item id, and
 				// field 2 is passed as the second format argument.
-				string[] sArray = s.Split(new char[]{','});
+				string[] sArray = body.Content.Split(new char[]{','});
 				int itemId = Convert.ToInt32(sArray[1]);
 				ItemConfig config = pd.GetItemConfig(itemId);
 				contentText.text = string.Format(this.GetLang("itemMail_content" + sArray[0]),this.GetLang(config.NameKey),sArray[2]);
@@ -146,14 +144,12 @@ public class MailContentUI: UIView{
 		if(body != null){
 			PBData pd =  getConfigData("LoadPBData") as PBData;
 			if(head != null && head.MailType == 2){
-				string s = body.Content;
-				string[] sArray = s.Split(new char[]{','});
+				string[] sArray = body.Content.Split(new char[]{','});
 
 				contentText.text = string.Format(this.GetLang("fightMail_content"),sArray[0],sArray[1],sArray[2]);
 			}
 			else if(head != null && head.MailType == 3){
-				string s = body.Content;
-				string[] sArray = s.Split(new char[]{','});
+				string[] sArray = body.Content.Split(new char[]{','});
 				int itemId = Convert.ToInt32(sArray[1]);
 				ItemConfig config = pd.GetItemConfig(itemId);
 				contentText.text = string.Format(this.GetLang("itemMail_content" + sArray[0]),this.GetLang(config.NameKey),sArray[2]);

@@ -21,9 +21,8 @@ public class MapSoldierRunControl : MonoBehaviour,IPointerClickHandler {
     }
 
     private void moveArmyFinish(string eventName, object data) {
-        string uuid = data as string;
         // Only the soldier carrying the matching army UUID reacts. Others ignore the event.
-        if(armyUUID == uuid) {
+        if(armyUUID == data as string) {
             //部队移动完成
             Destroy(gameObject);
         }

@@ -118,8 +118,7 @@ public class ResTurntableUI : UIView
 
         // Rewards are played one after another starting at index 0; startEffect moves the index
         // on.
-        int index = 0;
-        startEffect(index, sc);
+        startEffect(0, sc);
     }
 
     /// <summary>

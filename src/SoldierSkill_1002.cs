@@ -45,7 +45,6 @@ public class SoldierSkill_1002 : BaseSkill
         GameObject projectile = GameObject.Instantiate(asset);
         AssetBundleLoader.setReferenceGameObject(projectile, path);
         projectile.transform.SetParent(null, false);
-        AttackObject_1002 attackObject = projectile.GetComponent<AttackObject_1002>();
-        return attackObject;
+        return projectile.GetComponent<AttackObject_1002>();
     }
 }

@@ -64,7 +64,6 @@ public class TileListItem : UIListItem
     /// </summary>
     void jumpFun()
     {
-        Point pt = tile.Position;
-        EventCenter.dispatchEvent("JumpPos", pt);
+        EventCenter.dispatchEvent("JumpPos", tile.Position);
     }
 }
