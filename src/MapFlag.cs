@@ -46,8 +46,8 @@ public class MapFlag : MonoBehaviour {
         int width = currentViewRect.MaxX - currentViewRect.MinX;
         int height = currentViewRect.MaxY - currentViewRect.MinY;
 
-        float mapTileWidth = 5.12f;
-        float mapTileHeight = 2.56f;
+        float mapTileWidth = GameLogic.Map.MapUtil.tileWidth;
+        float mapTileHeight = GameLogic.Map.MapUtil.tileHeight;
 
 
         int vertCount = width * height * 4 * 2; //每个小方格4个顶点,这儿每个view里面包含2个小地图格子上的旗帜
@@ -143,8 +143,8 @@ public class MapFlag : MonoBehaviour {
         int vertIndex = 0;
         int indexListIndex = 0;
 
-        float mapTileWidth = 5.12f;
-        float mapTileHeight = 2.56f;
+        float mapTileWidth = GameLogic.Map.MapUtil.tileWidth;
+        float mapTileHeight = GameLogic.Map.MapUtil.tileHeight;
         for (int i = currentViewRect.MinY; i < currentViewRect.MaxY; i++) {
             for (int j = currentViewRect.MinX; j < currentViewRect.MaxX; j++) {
 
