@@ -75,7 +75,7 @@ public class CollectResUI: UIView
             return;
         }
         
-        if (army.Status == (int) ArmyStatus.Collect)
+        if (army.Status == ArmyStatus.Collect)
         {
             // Mode 2 extends gathering already under way and never spends diamonds; mode 1 starts
             // it and uses the toggle.
@@ -109,13 +109,13 @@ public class CollectResUI: UIView
             return;
         }
         Debug.Log("army status:" + army.Status);
-        if (army.Status == (int) ArmyStatus.Move)
+        if (army.Status == ArmyStatus.Move)
         {
             timeBar.gameObject.SetActive(true);
             timeLeftText.gameObject.SetActive(false);
             btnText.text = this.GetLang("collectResUI_BtnText1");
         }
-        else if (army.Status == (int) ArmyStatus.Collect)
+        else if (army.Status == ArmyStatus.Collect)
         {
             timeBar.gameObject.SetActive(false);
             timeLeftText.gameObject.SetActive(true);
@@ -172,13 +172,13 @@ public class CollectResUI: UIView
                 return;
             }
             Debug.Log("army status:" + army.Status);
-            if (army.Status == (int) ArmyStatus.Move)
+            if (army.Status == ArmyStatus.Move)
             {
                 timeLeftText.gameObject.SetActive(false);
                 timeBar.gameObject.SetActive(true);
                 btnText.text = this.GetLang("collectResUI_BtnText1");
             }
-            else if (army.Status == (int) ArmyStatus.Collect)
+            else if (army.Status == ArmyStatus.Collect)
             {
                 timeBar.gameObject.SetActive(false);
                 timeLeftText.gameObject.SetActive(true);

@@ -22,8 +22,8 @@ public class MoveArmyMapTileItem:UIListItem,IPointerClickHandler {
         // The status number selects the language key, e.g. status 2 reads "armystatus_2".
         string state = pbData.getLanguage(string.Format("armystatus_{0}", army.Status));
 		this.posText.text=string.Format("({0}:{1}){2}",army.Pos.X,army.Pos.Y,state);
-		// Status 2 uses the second sprite; every other status uses the first.
-		if (army.Status == 2) {
+		// A collecting army uses the second sprite; every other status uses the first.
+		if (army.Status == ArmyStatus.Collect) {
 			icon.sprite = sprites [1];
 		} else {
 			icon.sprite = sprites [0];
